@@ -191,7 +191,7 @@ namespace CommonThings
                                 // Find moves the selection onto the first match of mit. The gold
                                 // background therefore lands on the mit text, not on the item. The
                                 // item keeps the bold font and the szin background set above.
-                                if (-1 != aktGrm.Find(mit))
+                                if (-1 != Keres(aktGrm, mit))
                                 {
                                     aktGrm.SelectionBackColor = HATTERHHALMAZOSKIEMELES;
                                 }
@@ -246,6 +246,17 @@ namespace CommonThings
             aktGrm.SelectionBackColor = HATTERALAPSZINE;
         }
         /// <summary>
+        /// Find that also selects the match, as Find does under .NET: Mono's RichTextBox.Find only
+        /// returns the index. Returns -1 and leaves the selection alone when there is no match.
+        /// </summary>
+        public static int Keres(RichTextBox rtxb, string mit, RichTextBoxFinds mod = RichTextBoxFinds.None)
+        {
+            int hely = rtxb.Find(mit, mod);
+            if (hely != -1)
+                rtxb.Select(hely, mit.Length);
+            return hely;
+        }
+        /// <summary>
         /// This sets the background of the whole control, not of a selection.
         /// </summary>
         public static void DobozHatter(RichTextBox doboz, Color szin)
@@ -257,7 +268,7 @@ namespace CommonThings
             // Find selects the first match only, and the match must have a trailing space. For
             // example, "A" matches "BA " but not "AB". The color is applied only when a match was
             // selected.
-            if (!(-1 == doboz.Find(mit + " ")))
+            if (!(-1 == Keres(doboz, mit + " ")))
             {
                 doboz.SelectionColor = szin;
             }
@@ -280,7 +291,7 @@ namespace CommonThings
         public static bool DobozElemeE(RichTextBox doboz, string mit)
         {
             // Besides returning the result, a successful Find leaves the matched text selected.
-            if (-1 == doboz.Find(mit + " "))
+            if (-1 == Keres(doboz, mit + " "))
             {
                 return false;
             }
@@ -402,7 +413,7 @@ namespace CommonThings
         {
             // Find places the selection start at the header of equivalent state i. Every row
             // offset below is counted from there.
-            if (-1 != rtxb.Find(i + ". ekvivalens állapot"))
+            if (-1 != Keres(rtxb, i + ". ekvivalens állapot"))
             {
                 int index = rtxb.SelectionStart;
                 // This loop runs p+1 times and steps from line break to line break. Searching from

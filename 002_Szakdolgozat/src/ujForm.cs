@@ -505,11 +505,12 @@ namespace Szakdolgozat
         }
 
         /// <summary>
-        /// Finds the first occurrence of p and colours it red. Only the first match is coloured.
+        /// Finds the first occurrence of p, case-sensitively so that a nonterminal is not matched on
+        /// a terminal of the same letter, and colours it red. Only the first match is coloured.
         /// </summary>
         private void KijelolVarazslo(object sender, string p)
         {
-            ((RichTextBox)sender).Find(p);
+            CommonThings.Kiemel.Keres((RichTextBox)sender, p, RichTextBoxFinds.MatchCase);
             ((RichTextBox)sender).SelectionColor = Color.Red;
         }
 
