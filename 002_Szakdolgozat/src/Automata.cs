@@ -1167,7 +1167,7 @@ namespace Szakdolgozat
                     {
                         if (v.Osszehasonlit(all))
                         {
-                            vegall.Add(ujA);
+                            if (!vegall.Contains(ujA)) vegall.Add(ujA);
                             break;
                         }
                     }
