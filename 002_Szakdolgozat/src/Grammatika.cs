@@ -2335,7 +2335,9 @@ namespace Szakdolgozat
             {
                 foreach (string it in item.Value)
                 {
-                    if (SzamaNyelviJeleknek(it) + SzamaTerminalisJeleknek(it) > x)
+                    // Two terminals such as "ab" are also too long for type 3, as
+                    // SzamaLevezetesbenJeleknekTobb selects them.
+                    if (SzamaNyelviJeleknek(it) + SzamaTerminalisJeleknek(it) > x || SzamaTerminalisJeleknek(it) == x)
                     {
                         return true;
                     }
