@@ -46,6 +46,7 @@ namespace Szakdolgozat
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "FoAblak";
             this.Text = "Formális nyelvek algoritmusai";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.FoAblak_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
