@@ -10,10 +10,10 @@ namespace Szakdolgozat
     /// <summary>
     /// A két grammatikás ablak (kettesTipusuAlgoritmusok, harmasTipusuAlgoritmusok) közös része:
     /// a Grammatika üzeneteinek (0-23, 30) fogadása és a léptetés, ahogy a cyk ablak csinálja.
-    /// A vezérlőket a leszármazott ablak designere hozza létre, a csomaggombokat az
-    /// algoritmusBox-ba teszi, a DoWork-öt maga írja meg.
+    /// A közös vezérlőket a GrammatikaAblak designere hozza létre; a leszármazott designere a
+    /// csomaggombjait teszi az algoritmusBox-ba, a DoWork-öt maga írja meg.
     /// </summary>
-    public class GrammatikaAblak : Form
+    public partial class GrammatikaAblak : Form
     {
         internal Grammatika nyelv;
         protected Point loc;
@@ -28,26 +28,17 @@ namespace Szakdolgozat
                       HATTERTORLESSZINE = Color.LightCoral,
                       HATTERHHALMAZOSSZINE = Color.Gold;
 
-        protected RichTextBox aktGrm;
-        protected RichTextBox infoRTxb;
-        protected RichTextBox hhalmazRTxb;
-        protected RichTextBox jelRTxb;
-        protected Label jelLbl;
-        protected ToolStripStatusLabel statusLbl;
-        protected BackgroundWorker backgroundWorker;
-        protected Timer idozito;
-        protected GroupBox algoritmusBox;
-        protected GroupBox vezerloBox;
-        protected GroupBox automataBox;
-        protected GroupBox keziBox;
-        protected TextBox kesleltetesTxb;
-        protected Button automataInditBtn;
-        protected RadioButton keziLeptetesRadio;
-        protected RadioButton automataLeptetesRadio;
+        /// <summary>
+        /// Az AutoScaleMode-ot a leszármazott designere állítja be: így a méretezés egyszer,
+        /// a csomaggombokkal együtt történik a leszármazott InitializeComponent-jének végén.
+        /// </summary>
+        public GrammatikaAblak()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
-        /// A leszármazott konstruktora hívja az InitializeComponent után, mert a backgroundWorker
-        /// és a grammatika doboza csak akkor létezik.
+        /// A leszármazott konstruktora hívja a saját InitializeComponent-je után.
         /// </summary>
         protected void GrammatikaBetoltese(string s, Point loc)
         {
