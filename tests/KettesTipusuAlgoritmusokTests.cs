@@ -39,10 +39,15 @@ namespace Szakdolgozat.Tests
         public static void Vegig(Form ablak, string gomb)
         {
             Timer valasz = Valasz("No");
-            Felulet.Hiv(ablak, gomb, ablak, EventArgs.Empty);
-            Felulet.Hiv(ablak, "kilepesBtn_Click", ablak, EventArgs.Empty);
-            Felulet.Var(() => Felulet.Mezo<GroupBox>(ablak, "algoritmusBox").Enabled);
-            valasz.Stop();
+            try
+            {
+                Felulet.Hiv(ablak, gomb, ablak, EventArgs.Empty);
+                // Ahogy egy ember: a befejezés gomb az első lépés megjelenése után.
+                Felulet.Var(() => Felulet.Mezo<RichTextBox>(ablak, "infoRTxb").Text != "");
+                Felulet.Hiv(ablak, "kilepesBtn_Click", ablak, EventArgs.Empty);
+                Felulet.Var(() => Felulet.Mezo<GroupBox>(ablak, "algoritmusBox").Enabled);
+            }
+            finally { valasz.Stop(); }
         }
 
         // A szabályok a grammatika dobozából: bal oldal -> jobboldalak halmaza.
