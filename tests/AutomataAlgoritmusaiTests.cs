@@ -30,6 +30,7 @@ namespace Szakdolgozat.Tests
                 AutomataAlgoritmusai ablak = Ablak(automata);
                 Felulet.Mezo<Button>(ablak, gomb).PerformClick();
                 Assert.False(Felulet.Mezo<Button>(ablak, "pAutomataBtn").Enabled);
+                Felulet.Var(() => Felulet.Mezo<RichTextBox>(ablak, "infoRTxb").Text != "");
                 Felulet.Mezo<Button>(ablak, "kilepesBtn").PerformClick();
                 Felulet.Var(() => Felulet.Mezo<Button>(ablak, "pAutomataBtn").Enabled);
                 Assert.False(Felulet.Mezo<GroupBox>(ablak, "vezerloBox").Visible);
