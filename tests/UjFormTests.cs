@@ -224,17 +224,24 @@ namespace Szakdolgozat.Tests
                 FoAblak fo;
                 UjForm u = Indit(out fo);
                 Ful(u, "MegnyitasTabPage");
-                FajlValasztas(Feladat("pelda.aut"));
-                M<Button>(u, "megnyitAutBtn").PerformClick();
-                Assert.True(M<GroupBox>(u, "autGBox").Visible);
-                Assert.Equal("{A},{B},{C}", M<TextBox>(u, "megnyitAllTxb").Text);
-                List<List<TextBox>> tabla = M<List<List<TextBox>>>(u, "atmenet");
-                Assert.Equal("{A},{B}", tabla[0][0].Text);
-                Assert.True(M<List<CheckBox>>(u, "automataKiCheckBox")[2].Checked);
-                M<Button>(u, "megnyitAutTovabbBtn").PerformClick();
-                string ki = M<TextBox>(u, "megnyitUjVmiLbl").Text;
-                Assert.Contains("đ({B},b) = {C}", ki);
-                Assert.Matches(@"Végállapotok halmaza:\s*\{C\}", ki);
+                // A példa Windows-os sorvégekkel, és ugyanez Unix-os sorvégekkel.
+                string unixos = Path.GetTempFileName();
+                File.WriteAllText(unixos, File.ReadAllText(Feladat("pelda.aut")).Replace("\r\n", "\n"));
+                foreach (string fajl in new[] { Feladat("pelda.aut"), unixos })
+                {
+                    FajlValasztas(fajl);
+                    M<Button>(u, "megnyitAutBtn").PerformClick();
+                    Assert.True(M<GroupBox>(u, "autGBox").Visible);
+                    Assert.Equal("{A},{B},{C}", M<TextBox>(u, "megnyitAllTxb").Text);
+                    List<List<TextBox>> tabla = M<List<List<TextBox>>>(u, "atmenet");
+                    Assert.Equal("{A},{B}", tabla[0][0].Text);
+                    Assert.True(M<List<CheckBox>>(u, "automataKiCheckBox")[2].Checked);
+                    M<Button>(u, "megnyitAutTovabbBtn").PerformClick();
+                    string ki = M<TextBox>(u, "megnyitUjVmiLbl").Text;
+                    Assert.Contains("đ({B},b) = {C}", ki);
+                    Assert.Matches(@"Végállapotok halmaza:\s*\{C\}", ki);
+                }
+                File.Delete(unixos);
 
                 string hibas = Path.GetTempFileName();
                 File.WriteAllText(hibas, "{A},{B}\r\na\r\n{A}\r\n{B}\r\n{A} {B};\r\n");

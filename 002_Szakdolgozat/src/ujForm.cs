@@ -2414,8 +2414,8 @@ namespace Szakdolgozat
         /// </summary>
         private void Feldolgoz(StringBuilder c)
         {
-            string allapotatmenetek = c.ToString().Replace("\n", "");
-            allapotatmenetek = allapotatmenetek.Replace('\r', '@');
+            string allapotatmenetek = c.ToString().Replace("\r", "");
+            allapotatmenetek = allapotatmenetek.Replace('\n', '@');
             while (allapotatmenetek.IndexOf("@@") != -1)
             {
                 allapotatmenetek = allapotatmenetek.Replace("@@", "@");
