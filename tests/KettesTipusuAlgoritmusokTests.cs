@@ -149,6 +149,9 @@ namespace Szakdolgozat.Tests
                     Felulet.Var(() => Felulet.Mezo<Button>(c, "cykInditBtn").Enabled);
                     Assert.Contains(szo == "ab" ? "ab  eleme " : "ba  NEM eleme ", Felulet.Mezo<RichTextBox>(c, "cysRTxb").Text);
                 }
+                // A piramis első cellája a grammatika doboza mellett kezdődik, akkor is, ha a
+                // designer vezérlői a betűtípussal együtt méreteződtek.
+                Assert.True(Felulet.Mezo<List<List<RichTextBox>>>(c, "piramis")[0][0].Left > Felulet.Mezo<RichTextBox>(c, "aktGrm").Right);
             });
         }
 

@@ -9,7 +9,6 @@ namespace Szakdolgozat
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FoAblak());
         }
     }

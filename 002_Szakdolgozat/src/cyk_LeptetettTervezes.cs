@@ -269,10 +269,10 @@ namespace Szakdolgozat
             else
             { CELLAMAGASSAG = 35; CELLASZELESSEG = 70; }
 
-            int felsoDobozKoorY, felsoDobozKoorX = 251 + (meret * CELLAMAGASSAG);
+            int felsoDobozKoorY, felsoDobozKoorX = aktGrm.Right + 6 + (meret * CELLAMAGASSAG);
             felsoDobozKoorY = this.Size.Height - meret * CELLAMAGASSAG - 80;
 
-            //legalsó doboz végéhez a legjobb szélső pont a form szélén 251 pixel távra és hozzáadott hosszúság attól hogy a szó milyen hosszú (szó hosszal szorzat)                                
+            //legalsó doboz végéhez a legjobb szélső pont a grammatika dobozától 6 pixel távra és hozzáadott hosszúság attól hogy a szó milyen hosszú (szó hosszal szorzat)                                
 
             /*Bal Felső koordinátából indulva végigmeyünk soronként a dobozokon és ki kitöltjük a doboz helyét 1 oszlopal eltolódva mindig.*/
             int i = meret;
@@ -286,8 +286,8 @@ namespace Szakdolgozat
                     // is the bottom row of meret cells, and row k holds meret-k cells. Each
                     // shorter row moves up by CELLAMAGASSAG and right by CELLAMAGASSAG; since that
                     // is half of CELLASZELESSEG, every cell sits centred over the two cells below
-                    // it. For meret = 3 and 35x70 cells, the bottom row starts at x = 251, y =
-                    // 225, and the top cell is at x = 321, y = 155.
+                    // it. For meret = 3 and 35x70 cells, the bottom row starts at x = aktGrm.Right + 6
+                    // (251 unscaled), y = 225, and the top cell is 70 further right, at y = 155.
                     rtxb.Location = new Point(((felsoDobozKoorX - i * CELLAMAGASSAG) + j * CELLASZELESSEG), 120 + (i * CELLAMAGASSAG));
                     rtxb.Size = new Size(CELLASZELESSEG, CELLAMAGASSAG);
                     rtxb.MouseEnter += new System.EventHandler(this.rtxb_MouseHover);
