@@ -21,19 +21,27 @@ namespace Szakdolgozat.Tests
             return ablak;
         }
 
-        // Az algoritmus gombja, majd "Algoritmus befejezése", a végén az ablak automatája.
-        private static string Futtat(string automata, string gomb)
+        private static readonly string[] SORREND = { "pAutomataBtn", "detAutomataBtn", "minAutomataBtn" };
+
+        // Az algoritmusok gombjai sorban, mindegyik után "Algoritmus befejezése", a végén az ablak
+        // automatája. Minden gomb előtt csak a lépések addig felajánlva.
+        private static string Futtat(string automata, int lepesek)
         {
             string eredmeny = null;
             Felulet.Futtat(() =>
             {
                 AutomataAlgoritmusai ablak = Ablak(automata);
-                Felulet.Mezo<Button>(ablak, gomb).PerformClick();
-                Assert.False(Felulet.Mezo<Button>(ablak, "pAutomataBtn").Enabled);
-                Felulet.Var(() => Felulet.Mezo<RichTextBox>(ablak, "infoRTxb").Text != "");
-                Felulet.Mezo<Button>(ablak, "kilepesBtn").PerformClick();
-                Felulet.Var(() => Felulet.Mezo<Button>(ablak, "pAutomataBtn").Enabled);
-                Assert.False(Felulet.Mezo<GroupBox>(ablak, "vezerloBox").Visible);
+                for (int k = 0; k < lepesek; k++)
+                {
+                    for (int i = 0; i < SORREND.Length; i++)
+                        Assert.Equal(i <= k, Felulet.Mezo<Button>(ablak, SORREND[i]).Enabled);
+                    Felulet.Mezo<Button>(ablak, SORREND[k]).PerformClick();
+                    Assert.False(Felulet.Mezo<Button>(ablak, "pAutomataBtn").Enabled);
+                    Felulet.Var(() => Felulet.Mezo<RichTextBox>(ablak, "infoRTxb").Text != "");
+                    Felulet.Mezo<Button>(ablak, "kilepesBtn").PerformClick();
+                    Felulet.Var(() => Felulet.Mezo<Button>(ablak, "pAutomataBtn").Enabled);
+                    Assert.False(Felulet.Mezo<GroupBox>(ablak, "vezerloBox").Visible);
+                }
                 eredmeny = Felulet.Mezo<Automata>(ablak, "automata").MenteshezKonvertal();
             });
             return eredmeny;
@@ -42,21 +50,21 @@ namespace Szakdolgozat.Tests
         [Fact]
         public void HibaallapotBevezetese()
         {
-            string aut = Futtat("{A},{B}\r\na,b\r\n{A}\r\n{B}\r\n{A} {B};{};\r\n{B} {B};{A};\r\n", "pAutomataBtn");
+            string aut = Futtat("{A},{B}\r\na,b\r\n{A}\r\n{B}\r\n{A} {B};{};\r\n{B} {B};{A};\r\n", 1);
             Assert.Equal("{A},{B},{H}\r\na,b\r\n{A}\r\n{B}\r\n{A} {B};{H};\r\n{B} {B};{A};\r\n{H} {H};{H};\r\n", aut);
         }
 
         [Fact]
         public void DeterminisztikusAutomata()
         {
-            string aut = Futtat("{A},{B}\r\na,b\r\n{A}\r\n{B}\r\n{A} {A},{B};{A};\r\n{B} {};{B};\r\n", "detAutomataBtn");
+            string aut = Futtat("{A},{B}\r\na,b\r\n{A}\r\n{B}\r\n{A} {A},{B};{A};\r\n{B} {B};{B};\r\n", 2);
             Assert.Equal("{A},{A,B}\r\na,b\r\n{A}\r\n{A,B}\r\n{A} {A,B};{A};\r\n{A,B} {A,B};{A,B};\r\n", aut);
         }
 
         [Fact]
         public void MinimalisAutomata()
         {
-            string aut = Futtat("{A},{B},{C},{D}\r\na\r\n{A}\r\n{B},{C}\r\n{A} {B};\r\n{B} {C};\r\n{C} {B};\r\n{D} {A};\r\n", "minAutomataBtn");
+            string aut = Futtat("{A},{B},{C},{D}\r\na\r\n{A}\r\n{B},{C}\r\n{A} {B};\r\n{B} {C};\r\n{C} {B};\r\n{D} {A};\r\n", 3);
             Assert.Equal("{A},{B,C}\r\na\r\n{A}\r\n{B,C}\r\n{A} {B,C};\r\n{B,C} {B,C};\r\n", aut);
         }
             [Fact]

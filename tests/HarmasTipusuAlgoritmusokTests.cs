@@ -21,15 +21,19 @@ namespace Szakdolgozat.Tests
             {
                 FoAblak fo;
                 harmasTipusuAlgoritmusok ablak = Megnyit("S -> abA | b | $\nA -> aA | S | $", out fo);
+                GrammatikaAblakok.Felajanlott(ablak, "megszoritottBtn", "epszMentNelkulBtn");
                 GrammatikaAblakok.Vegig(ablak, "megszoritottBtn_Click");
+                GrammatikaAblakok.Felajanlott(ablak, "megszoritottBtn", "epszMentNelkulBtn", "normalformaBtn");
                 GrammatikaAblakok.Egyezik("S -> b | aS1 | aS2\nA -> aA | a | b | aS1 | aS2\nS' -> $ | b | aS1 | aS2\nS1 -> bA\nS2 -> b", GrammatikaAblakok.Szabalyok(ablak));
 
                 GrammatikaAblakok.Vegig(ablak, "normalformaBtn_Click");
+                GrammatikaAblakok.Felajanlott(ablak, "megszoritottBtn", "epszMentNelkulBtn", "normalformaBtn", "automataBtn");
                 GrammatikaAblakok.Egyezik("S -> aS1 | aS2 | bS''\nA -> aA | aS1 | aS2 | aS'' | bS''\nS' -> $ | aS1 | aS2 | bS''\nS1 -> bA\nS2 -> bS''\nS'' -> $", GrammatikaAblakok.Szabalyok(ablak));
 
                 // Epszilon-mentesítés nélkül: lánc, hosszredukció, új nyelvtani jel.
                 ablak = Megnyit("S -> abc | A\nA -> aS | b", out fo);
                 GrammatikaAblakok.Vegig(ablak, "epszMentNelkulBtn_Click");
+                GrammatikaAblakok.Felajanlott(ablak, "megszoritottBtn", "epszMentNelkulBtn", "automataBtn");
                 Dictionary<string, HashSet<string>> p = GrammatikaAblakok.Szabalyok(ablak);
                 foreach (KeyValuePair<string, HashSet<string>> sz in p)
                     foreach (string j in sz.Value)
@@ -45,7 +49,8 @@ namespace Szakdolgozat.Tests
             {
                 FoAblak fo;
                 harmasTipusuAlgoritmusok ablak = Megnyit("S -> aA | bS\nA -> aS | bA | $", out fo);
-                Felulet.Hiv(ablak, "automataBtn_Click", ablak, EventArgs.Empty);
+                GrammatikaAblakok.Vegig(ablak, "epszMentNelkulBtn_Click");
+                Felulet.Mezo<Button>(ablak, "automataBtn").PerformClick();
                 Assert.Single(fo.MdiChildren.OfType<AutomataAlgoritmusai>());
                 Assert.Equal("{S},{A}\r\na,b\r\n{S}\r\n{A}\r\n{S} {A};{S};\r\n{A} {S};{A};\r\n",
                     Felulet.Mezo<Automata>(ablak, "automata").MenteshezKonvertal());

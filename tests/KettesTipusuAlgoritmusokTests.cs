@@ -50,6 +50,13 @@ namespace Szakdolgozat.Tests
             finally { valasz.Stop(); }
         }
 
+        // A felajánlott (engedélyezett) csomaggombok, ahogy a felhasználó látja.
+        public static void Felajanlott(Form ablak, params string[] gombok)
+        {
+            foreach (Control c in Felulet.Mezo<GroupBox>(ablak, "algoritmusBox").Controls)
+                Assert.True(c.Enabled == gombok.Contains(c.Name), c.Name);
+        }
+
         // A szabályok a grammatika dobozából: bal oldal -> jobboldalak halmaza.
         public static Dictionary<string, HashSet<string>> Szabalyok(string szoveg)
         {
@@ -98,7 +105,8 @@ namespace Szakdolgozat.Tests
                 GroupBox algoritmusok = Felulet.Mezo<GroupBox>(ablak, "algoritmusBox");
                 RichTextBox hhalmaz = Felulet.Mezo<RichTextBox>(ablak, "hhalmazRTxb");
 
-                // Lépésenként, a ">" gombbal.
+                // Lépésenként, a ">" gombbal. A következő lépés csak az előző vége után.
+                GrammatikaAblakok.Felajanlott(ablak, "epszilonBtn");
                 Felulet.Hiv(ablak, "epszilonBtn_Click", ablak, EventArgs.Empty);
                 Assert.False(algoritmusok.Enabled);
                 Felulet.Var(() =>
@@ -108,6 +116,7 @@ namespace Szakdolgozat.Tests
                 });
                 Assert.Contains("H1= { S A", hhalmaz.Text);
                 GrammatikaAblakok.Egyezik("S -> aSb | AB | ab | B\nA -> aA | a\nB -> bB | b\nS' -> S | $", GrammatikaAblakok.Szabalyok(ablak));
+                GrammatikaAblakok.Felajanlott(ablak, "epszilonBtn", "normalformaBtn");
 
                 // A lánc-mentesítés utáni kérdésre igen: a redukálás is lefut.
                 Timer valasz = GrammatikaAblakok.Valasz("Yes");
@@ -118,6 +127,7 @@ namespace Szakdolgozat.Tests
                     return algoritmusok.Enabled;
                 });
                 valasz.Stop();
+                GrammatikaAblakok.Felajanlott(ablak, "epszilonBtn", "normalformaBtn", "cykBtn");
                 Assert.True(ablak.nyelv.redukcio);
                 Dictionary<string, HashSet<string>> p = GrammatikaAblakok.Szabalyok(ablak);
                 Assert.Equal("S'", ablak.nyelv.getKezdoSzimbolum());
@@ -138,7 +148,9 @@ namespace Szakdolgozat.Tests
             {
                 FoAblak fo;
                 kettesTipusuAlgoritmusok ablak = GrammatikaAblakok.Megnyit(() => new kettesTipusuAlgoritmusok("S -> AB | a\nA -> a\nB -> b", new System.Drawing.Point(0, 0)), out fo);
-                Felulet.Hiv(ablak, "cykBtn_Click", ablak, EventArgs.Empty);
+                GrammatikaAblakok.Vegig(ablak, "epszilonBtn_Click");
+                GrammatikaAblakok.Vegig(ablak, "normalformaBtn_Click");
+                Felulet.Mezo<Button>(ablak, "cykBtn").PerformClick();
                 cyk c = fo.MdiChildren.OfType<cyk>().Single();
 
                 foreach (string szo in new[] { "ab", "ba" })

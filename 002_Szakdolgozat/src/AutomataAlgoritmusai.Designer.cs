@@ -71,6 +71,7 @@ namespace Szakdolgozat
             // detAutomataBtn
             // 
             this.detAutomataBtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.detAutomataBtn.Enabled = false;
             this.detAutomataBtn.Location = new System.Drawing.Point(447, 7);
             this.detAutomataBtn.Name = "detAutomataBtn";
             this.detAutomataBtn.Size = new System.Drawing.Size(190, 23);
@@ -83,6 +84,7 @@ namespace Szakdolgozat
             // minAutomataBtn
             // 
             this.minAutomataBtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.minAutomataBtn.Enabled = false;
             this.minAutomataBtn.Location = new System.Drawing.Point(643, 7);
             this.minAutomataBtn.Name = "minAutomataBtn";
             this.minAutomataBtn.Size = new System.Drawing.Size(190, 23);

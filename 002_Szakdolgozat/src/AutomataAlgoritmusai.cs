@@ -15,6 +15,8 @@ namespace Szakdolgozat
         private List<List<RichTextBox>> regiTabla, ujTabla; //soronként: [0] az állapot neve, [oszlop + 1] az átmenet
         private List<Label> betuk;
         private List<char> abc;
+        private List<Button> felajanlott; //a gombok, amelyek algoritmusa már a neki kellő alakú automatát kapja
+        private Button kovetkezo;
         private Point huzasKezdete;
         private int CELLAMAGASSAG, CELLASZELESSEG;
         private Color
@@ -31,6 +33,7 @@ namespace Szakdolgozat
             ujTabla = new List<List<RichTextBox>>();
             betuk = new List<Label>();
             graf = new Graf();
+            felajanlott = new List<Button> { pAutomataBtn };
             automata = new Automata(backgroundWorker);
             automata.Feltolt(s);
 
@@ -303,14 +306,17 @@ namespace Szakdolgozat
             idozito.Enabled = false;
             keziLeptetesRadio.Checked = true;
             AutomataMegjelenitese();
-            pAutomataBtn.Enabled = true;
-            detAutomataBtn.Enabled = true;
-            minAutomataBtn.Enabled = true;
+            if (e.Error == null && kovetkezo != null && !felajanlott.Contains(kovetkezo))
+                felajanlott.Add(kovetkezo);
+            foreach (Button gomb in felajanlott)
+                gomb.Enabled = true;
             vezerloBox.Visible = false;
         }
 
-        private void AlgoritmusInditasa(Action algoritmus)
+        //A kovetkezo gomb algoritmusa ennek az eredményét kapja: a végén felajánlódik
+        private void AlgoritmusInditasa(Action algoritmus, Button kovetkezo)
         {
+            this.kovetkezo = kovetkezo;
             pAutomataBtn.Enabled = false;
             detAutomataBtn.Enabled = false;
             minAutomataBtn.Enabled = false;
@@ -327,17 +333,17 @@ namespace Szakdolgozat
 
         private void pAutomataBtn_Click(object sender, EventArgs e)
         {
-            AlgoritmusInditasa(automata.PAutomata);
+            AlgoritmusInditasa(automata.PAutomata, detAutomataBtn);
         }
 
         private void detAutomataBtn_Click(object sender, EventArgs e)
         {
-            AlgoritmusInditasa(automata.DeterminisztikusAutomataKeszites);
+            AlgoritmusInditasa(automata.DeterminisztikusAutomataKeszites, minAutomataBtn);
         }
 
         private void minAutomataBtn_Click(object sender, EventArgs e)
         {
-            AlgoritmusInditasa(automata.MinimalisAutomata);
+            AlgoritmusInditasa(automata.MinimalisAutomata, null);
         }
 
         private void autRTxb_KeyPress(object sender, KeyPressEventArgs e)

@@ -18,6 +18,7 @@ namespace Szakdolgozat
         internal Grammatika nyelv;
         protected Point loc;
         private bool idozitoVolt;
+        private Button kovetkezo;
         private Color
                       SZOVEGVEGSZINE = Color.Green,
                       SZOVEGALAPSZINE = Color.Black,
@@ -57,9 +58,11 @@ namespace Szakdolgozat
 
         /// <summary>
         /// Egy algoritmuscsomag indítása: a csomag a DoWork-ben a kapott számmal választódik ki.
+        /// A kovetkezo gomb csomagja ennek az eredményét kapja: a csomag végén felajánlódik.
         /// </summary>
-        protected void CsomagInditasa(int csomag)
+        protected void CsomagInditasa(int csomag, Button kovetkezo)
         {
+            this.kovetkezo = kovetkezo;
             algoritmusBox.Enabled = false;
             vezerloBox.Visible = true;
             keziBox.Enabled = true;
@@ -221,6 +224,8 @@ namespace Szakdolgozat
             idozito.Enabled = false;
             algoritmusBox.Enabled = true;
             vezerloBox.Visible = false;
+            if (e.Error == null && kovetkezo != null)
+                kovetkezo.Enabled = true;
         }
 
         protected void dobozok_KeyPress(object sender, KeyPressEventArgs e)

@@ -42,6 +42,7 @@ namespace Szakdolgozat
             // normalformaBtn
             // 
             this.normalformaBtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.normalformaBtn.Enabled = false;
             this.normalformaBtn.Location = new System.Drawing.Point(15, 72);
             this.normalformaBtn.Name = "normalformaBtn";
             this.normalformaBtn.Size = new System.Drawing.Size(330, 40);
@@ -70,6 +71,7 @@ namespace Szakdolgozat
             // automataBtn
             // 
             this.automataBtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.automataBtn.Enabled = false;
             this.automataBtn.Location = new System.Drawing.Point(15, 172);
             this.automataBtn.Name = "automataBtn";
             this.automataBtn.Size = new System.Drawing.Size(330, 40);

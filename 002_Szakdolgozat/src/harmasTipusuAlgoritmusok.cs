@@ -30,17 +30,17 @@ namespace Szakdolgozat
 
         private void megszoritottBtn_Click(object sender, EventArgs e)
         {
-            CsomagInditasa(0);
+            CsomagInditasa(0, normalformaBtn);
         }
 
         private void normalformaBtn_Click(object sender, EventArgs e)
         {
-            CsomagInditasa(1);
+            CsomagInditasa(1, automataBtn);
         }
 
         private void epszMentNelkulBtn_Click(object sender, EventArgs e)
         {
-            CsomagInditasa(2);
+            CsomagInditasa(2, automataBtn);
         }
 
         private void automataBtn_Click(object sender, EventArgs e)

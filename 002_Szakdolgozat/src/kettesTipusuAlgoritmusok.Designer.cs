@@ -40,6 +40,7 @@ namespace Szakdolgozat
             // normalformaBtn
             // 
             this.normalformaBtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.normalformaBtn.Enabled = false;
             this.normalformaBtn.Location = new System.Drawing.Point(15, 72);
             this.normalformaBtn.Name = "normalformaBtn";
             this.normalformaBtn.Size = new System.Drawing.Size(330, 40);
@@ -54,6 +55,7 @@ namespace Szakdolgozat
             // cykBtn
             // 
             this.cykBtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.cykBtn.Enabled = false;
             this.cykBtn.Location = new System.Drawing.Point(15, 122);
             this.cykBtn.Name = "cykBtn";
             this.cykBtn.Size = new System.Drawing.Size(330, 40);

@@ -26,12 +26,12 @@ namespace Szakdolgozat
 
         private void epszilonBtn_Click(object sender, EventArgs e)
         {
-            CsomagInditasa(0);
+            CsomagInditasa(0, normalformaBtn);
         }
 
         private void normalformaBtn_Click(object sender, EventArgs e)
         {
-            CsomagInditasa(1);
+            CsomagInditasa(1, cykBtn);
         }
 
         private void cykBtn_Click(object sender, EventArgs e)
