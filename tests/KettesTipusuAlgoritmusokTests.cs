@@ -221,5 +221,13 @@ namespace Szakdolgozat.Tests
             g.HosszRedukcio2esTipusra();
             GrammatikaAblakok.Egyezik("S -> AS1 | a\nA -> a\nB -> b\nC -> c\nD -> d\nE -> CD\nS1 -> BE", GrammatikaAblakok.Szabalyok(g.szabToString()));
         }
+
+        // Egy jel minden előfordulásának kiemelése (12-es kód): üres jelre is véget ér.
+        [Fact]
+        public void Kiemel_UresJelKiemeleseVegetEr()
+        {
+            Assert.True(System.Threading.Tasks.Task.Run(() => CommonThings.Kiemel.AktGrmSzovegKiemelese(
+                new RichTextBox { Text = "S -> aS" }, "", System.Drawing.Color.Gold)).Wait(5000));
+        }
     }
 }

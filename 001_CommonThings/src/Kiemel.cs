@@ -25,6 +25,7 @@ namespace CommonThings
 
         public static void KiemelSzovegAlapertelmezettSzinInfoTxb(RichTextBox cysRTxb, string s)
         {
+            int eleje = cysRTxb.TextLength;
             cysRTxb.AppendText(s);
             if (cysRTxb.TextLength > cysRTxb.Text.LastIndexOf("\n"))
             {
@@ -38,10 +39,11 @@ namespace CommonThings
             // text, so the view stays at the bottom of the log.
             cysRTxb.ScrollToCaret();
 
-            // The last occurrence of s is the copy that was just appended, so only the new message
-            // is colored. Older identical messages keep their colors.
-            cysRTxb.SelectionStart = cysRTxb.Text.LastIndexOf(s);
-            cysRTxb.SelectionLength = s.Length;
+            // Only the text just appended, from the old end of the box, is colored; older identical
+            // messages keep their colors. The box may store a "\r\n" of s as "\n", so s itself is not
+            // searched for.
+            cysRTxb.SelectionStart = eleje;
+            cysRTxb.SelectionLength = cysRTxb.TextLength - eleje;
             cysRTxb.SelectionColor = SZOVEGKIJELOLESSZINE;
             cysRTxb.SelectionBackColor = HATTERALAPSZINE;
         }
@@ -76,14 +78,15 @@ namespace CommonThings
         }
         public static void KiemelHatterInfoTxb(RichTextBox cysRTxb, string szoveg, Color szin)
         {
+            int jelenLeiras = cysRTxb.TextLength;
             cysRTxb.AppendText(szoveg);
             cysRTxb.SelectionStart = cysRTxb.TextLength;
             cysRTxb.ScrollToCaret();
 
-            int jelenLeiras;
-            jelenLeiras = cysRTxb.Text.LastIndexOf(szoveg);
+            // The appended text starts at the old end of the box, as stored there (a "\r\n" may
+            // become "\n").
             cysRTxb.SelectionStart = jelenLeiras;
-            cysRTxb.SelectionLength = szoveg.Length;
+            cysRTxb.SelectionLength = cysRTxb.TextLength - jelenLeiras;
             cysRTxb.SelectionColor = SZOVEGALAPSZINE;
             cysRTxb.SelectionBackColor = szin;
         }
@@ -104,6 +107,8 @@ namespace CommonThings
         }
         public static void AktGrmSzovegKiemelese(RichTextBox aktGrm, string mit, Color szin)
         {
+            // An empty mit would be found again at the same index forever.
+            if (mit.Length == 0) return;
             // The search resumes after the end of each match, so overlapping matches are skipped.
             // For example, "aa" in "aaa" is highlighted only at index 0.
             for (int i = aktGrm.Text.IndexOf(mit); i != -1; i = aktGrm.Text.IndexOf(mit, i + mit.Length))
