@@ -192,6 +192,15 @@ namespace Szakdolgozat.Tests
                 Assert.Contains("đ({B},b) = {B}", ki);
                 Assert.Matches(@"Kezdőállapot:\s*\{B\}", ki);
                 Assert.Matches(@"Végállapotok halmaza:\s*\{A\}", ki);
+
+                // Egyszerűsített megadás: a visszatörölt állapot nem marad a táblában.
+                u = Indit(out fo);
+                Ful(u, "automataVarazsloTabPage");
+                M<CheckBox>(u, "egyszerusit").Checked = true;
+                Gepel(M<TextBox>(u, "automataVarazsloAllTxb"), "ab\bc");
+                Assert.Equal("a,c", M<TextBox>(u, "automataVarazsloAllTxb").Text);
+                Gepel(M<TextBox>(u, "automataVarazsloTermTbx"), "x\r");
+                Assert.Equal(2, M<List<List<TextBox>>>(u, "atmenet").Count);
             });
         }
 
@@ -243,13 +252,26 @@ namespace Szakdolgozat.Tests
                 }
                 File.Delete(unixos);
 
-                string hibas = Path.GetTempFileName();
-                File.WriteAllText(hibas, "{A},{B}\r\na\r\n{A}\r\n{B}\r\n{A} {B};\r\n");
-                List<string> uzenetek = FajlValasztas(hibas, true);
-                M<Button>(u, "megnyitAutBtn").PerformClick();
-                File.Delete(hibas);
-                Assert.Equal(new List<string> { "Nem megfelelő a fájl tartalma!" }, uzenetek);
-                Assert.False(M<GroupBox>(u, "autGBox").Visible);
+                // Egy terminális törlése után a Tovább csak a tábla újraépítésével (Enter) jön vissza.
+                TextBox term = M<TextBox>(u, "megnyitTermTxb");
+                term.Select(term.TextLength, 0);
+                Gepel(term, "\b");
+                Assert.Equal("a", term.Text);
+                Assert.False(M<Button>(u, "megnyitAutTovabbBtn").Enabled);
+                Gepel(M<TextBox>(u, "megnyitAllTxb"), "\r");
+                Assert.True(M<Button>(u, "megnyitAutTovabbBtn").Enabled);
+
+                // Hibás és üres fájl.
+                foreach (string tartalom in new[] { "{A},{B}\r\na\r\n{A}\r\n{B}\r\n{A} {B};\r\n", "" })
+                {
+                    string hibas = Path.GetTempFileName();
+                    File.WriteAllText(hibas, tartalom);
+                    List<string> uzenetek = FajlValasztas(hibas, true);
+                    M<Button>(u, "megnyitAutBtn").PerformClick();
+                    File.Delete(hibas);
+                    Assert.Equal(new List<string> { "Nem megfelelő a fájl tartalma!" }, uzenetek);
+                    Assert.False(M<GroupBox>(u, "autGBox").Visible);
+                }
             });
         }
     }

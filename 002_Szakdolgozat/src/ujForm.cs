@@ -485,9 +485,9 @@ namespace Szakdolgozat
                 }
                 else
                 {
-                    // Find("1") marks no rule text here. The call is used to clear the earlier
-                    // marking, and it relies on the rules containing no '1'.
-                    KijelolVarazslo(szabalyBeolvasoTextBox, "1");
+                    // The earlier red marking is cleared, and the caret goes to the end.
+                    CommonThings.Kiemel.DobozSzovegKiemelesTorlese(szabalyBeolvasoTextBox);
+                    szabalyBeolvasoTextBox.Select(szabalyBeolvasoTextBox.TextLength, 0);
                     hibaUzenetLbl.Text = "";
                     FeltoltUjNyelvKiirasa(nyelv, grammatikaLbl);
                     ujGrammatikaKiirasaBox.Visible = true;
@@ -719,8 +719,8 @@ namespace Szakdolgozat
         }
 
         /// <summary>
-        /// Removes the row whose label reads "p -&gt; ". tabInd is set to the removed row's
-        /// TabIndex, so that the rows moved up reuse the freed indices.
+        /// Removes the row whose label reads "p -&gt; ". tabInd is set to the TabIndex of the removed
+        /// row's box, so that the rows moved up reuse the freed indices.
         /// </summary>
         private void Kivesz(string p)
         {
@@ -729,7 +729,7 @@ namespace Szakdolgozat
             {
                 if (item.Text == p + " -> ")
                 {
-                    tabInd = item.TabIndex;
+                    tabInd = nyelvVarazsloTxb[tinD].TabIndex;
                     break;
                 }
                 tinD++;
@@ -776,7 +776,7 @@ namespace Szakdolgozat
                     m += 150;
                     k = 0;
                 }
-                nyelvVarazsloLbl[i].TabIndex = tabInd;
+                nyelvVarazsloTxb[i].TabIndex = tabInd;
                 nyelvVarazsloLbl[i].Location = new Point(40 + m, 115 + 28 * k);
                 nyelvVarazsloTxb[i].Location = new Point(80 + m, 112 + 28 * k);
                 k++;
@@ -1558,7 +1558,7 @@ namespace Szakdolgozat
                         string d = temp.Text.Substring(temp.SelectionStart - 1, 1);
                         if (d != ",")
                         {
-                            allapotok.Remove(d);
+                            allapotok.Remove(d.ToUpper());
                             int pos = temp.SelectionStart;
                             if (temp.Text.Length > 1)
                             {
@@ -1581,7 +1581,7 @@ namespace Szakdolgozat
                         else
                         {
                             d = temp.Text.Substring(temp.SelectionStart - 2, 1);
-                            allapotok.Remove(d);
+                            allapotok.Remove(d.ToUpper());
                             int pos = temp.SelectionStart;
                             temp.Text = temp.Text.Remove(temp.SelectionStart - 2, 2);
                             temp.SelectionStart = pos - 2;
@@ -1637,7 +1637,8 @@ namespace Szakdolgozat
             {
                 if (char.IsLetter(e.KeyChar))
                 {
-                    // In simplified mode each state letter is kept once, uppercase, in allapotok.
+                    // In simplified mode each state letter is kept once, uppercase, in allapotok; the box
+                    // shows it in lowercase, so removal looks it up uppercased.
                     if (!allapotok.Contains(char.ToUpper(e.KeyChar).ToString()))
                     {
                         allapotok.Add(char.ToUpper(e.KeyChar).ToString());
@@ -1701,7 +1702,7 @@ namespace Szakdolgozat
                         string m = txb.Text.Substring(txb.SelectionStart, 1);
                         if (m != ",")
                         {
-                            allapotok.Remove(m);
+                            allapotok.Remove(m.ToUpper());
                             int n = txb.SelectionStart;
                             if (txb.Text.Length > 1)
                             {
@@ -1724,7 +1725,7 @@ namespace Szakdolgozat
                         else
                         {
                             m = txb.Text.Substring(txb.SelectionStart + 1, 1);
-                            allapotok.Remove(m);
+                            allapotok.Remove(m.ToUpper());
                             int n = txb.SelectionStart;
                             txb.Text = txb.Text.Remove(txb.SelectionStart, 2);
                             txb.SelectionStart = n;
@@ -1871,13 +1872,14 @@ namespace Szakdolgozat
         }
 
         /// <summary>
-        /// Enables or disables both Next and the algorithm button. They are always switched
-        /// together.
+        /// Enables or disables Next and the algorithm button of the wizard, and Next of the opened
+        /// automaton. They are always switched together.
         /// </summary>
         private void Tilt(bool p)
         {
             automataVarazsloTovabbBtn.Enabled = p;
             automataVarazsloAlgBtn.Enabled = p;
+            megnyitAutTovabbBtn.Enabled = p;
         }
 
         private void automataVarazsloTermTbx_KeyDown(object sender, KeyEventArgs e)
@@ -2010,7 +2012,8 @@ namespace Szakdolgozat
                     }
                     else
                     {
-                        KijelolVarazslo(megnyitNyelvTxb, "1");
+                        CommonThings.Kiemel.DobozSzovegKiemelesTorlese(megnyitNyelvTxb);
+                        megnyitNyelvTxb.Select(megnyitNyelvTxb.TextLength, 0);
                         FeltoltUjNyelvKiirasa(nyelv, megnyitUjVmiLbl);
                         // The caption also tells megnyitAlgBtn_Click that the box now holds a
                         // grammar.
@@ -2085,7 +2088,7 @@ namespace Szakdolgozat
                     Tilt(false);
                 }
             }
-            if (e.KeyChar != 'ö' && e.KeyChar != 'ü' && e.KeyChar != 'ó' && e.KeyChar != 'ő' && e.KeyChar != 'ú' && e.KeyChar != 'é' && e.KeyChar != 'á'
+            else if (e.KeyChar != 'ö' && e.KeyChar != 'ü' && e.KeyChar != 'ó' && e.KeyChar != 'ő' && e.KeyChar != 'ú' && e.KeyChar != 'é' && e.KeyChar != 'á'
                 && e.KeyChar != 'ű' && e.KeyChar != 'í' &&
                 e.KeyChar != 'h' && e.KeyChar != 'Ö' && e.KeyChar != 'Ü' && e.KeyChar != 'Ó' &&
                                 e.KeyChar != 'Ő' && e.KeyChar != 'Ú' && e.KeyChar != 'É' && e.KeyChar != 'Á' &&
@@ -2345,9 +2348,11 @@ namespace Szakdolgozat
             allapotatmenetek = allapotatmenetek.Replace("\r", "");
             allapotatmenetek += " @";
             // k and s mark the ends of line 1 and line 2. These are measured before blank lines
-            // are merged.
+            // are merged. An empty text (an empty file, or one that could not be read) has no
+            // line 2 and is refused.
             int k = allapotatmenetek.IndexOf("@");
             int s = allapotatmenetek.IndexOf("@",k+1);
+            if (s == -1) return false;
             string eSeges = allapotatmenetek.Substring(0,k);
             int g = eSeges.Length;
             eSeges = eSeges.Replace(",", "");
