@@ -54,6 +54,13 @@ namespace Szakdolgozat.Tests
                 Assert.Single(fo.MdiChildren.OfType<AutomataAlgoritmusai>());
                 Assert.Equal("{S},{A}\r\na,b\r\n{S}\r\n{A}\r\n{S} {A};{S};\r\n{A} {S};{A};\r\n",
                     Felulet.Mezo<Automata>(ablak, "automata").MenteshezKonvertal());
+
+                // Végállapot nélküli automata: üres sor a végállapotok helyén.
+                ablak = Megnyit("S -> aS", out fo);
+                GrammatikaAblakok.Vegig(ablak, "epszMentNelkulBtn_Click");
+                Felulet.Mezo<Button>(ablak, "automataBtn").PerformClick();
+                Assert.Single(fo.MdiChildren.OfType<AutomataAlgoritmusai>());
+                Assert.Equal("{S}\r\na\r\n{S}\r\n\r\n{S} {S};\r\n", Felulet.Mezo<Automata>(ablak, "automata").MenteshezKonvertal());
             });
         }
 

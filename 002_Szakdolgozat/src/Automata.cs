@@ -18,7 +18,7 @@ namespace Szakdolgozat
 
         private System.ComponentModel.BackgroundWorker bw; //Az algoritmus futtatására
         public Boolean grafikusE; //Lépésenként valósítjuk meg-e az algoritmust
-        public Boolean leptess; //A lépésenkénti végrehajtásnál a lépések a lépes segítségével történnek, amely vezérli a végrehajtást a vezérlő döntése alapján
+        public volatile Boolean leptess; //A lépésenkénti végrehajtásnál a lépések a lépes segítségével történnek, amely vezérli a végrehajtást a vezérlő döntése alapján
         public LeptetesVezerlo leptetVezerlo; //Vezérlő
         public LeptetesModja leptetesModja; //A végrehajtás módja
 
@@ -186,6 +186,8 @@ namespace Szakdolgozat
                 int j = s.ToString().IndexOf('@');
                 StringBuilder e = new StringBuilder(s.ToString().Substring(0, j));
                 s.Remove(0, j + 1); //Minden sor egy rekordot jelöl 
+                // An empty line, such as a blank one at the end of the text, holds no row.
+                if (e.Length == 0) continue;
 
                 // A row starts with its source state in braces, then one separator character
                 // (skipped with k + 2), then one "{...};" field per letter, in alphabet order.
@@ -324,7 +326,8 @@ namespace Szakdolgozat
                 aut.Append(v.Kiir() + ",");
             }
             // LastIndexOf(",") returns -1 if the list is empty, and Remove(-1, 1) then throws. So
-            // allapotok, the alphabet and the final states must each be non-empty before saving.
+            // allapotok and the alphabet must each be non-empty before saving. The final states
+            // may be none: their line is then left empty.
             aut = aut.Remove(aut.ToString().LastIndexOf(","), 1);
             aut.Append("\r\n");
 
@@ -341,7 +344,7 @@ namespace Szakdolgozat
             {
                 aut.Append(all.Kiir() + ",");
             }
-            aut = aut.Remove(aut.ToString().LastIndexOf(","), 1);
+            if (vegallapotok.Count > 0) aut = aut.Remove(aut.ToString().LastIndexOf(","), 1);
             aut.Append("\r\n");
 
             foreach (AutomataElem e in atmenetfv)
@@ -391,7 +394,7 @@ namespace Szakdolgozat
         void Var()
         {
             
-            while (leptess) ;
+            while (leptess) System.Threading.Thread.Sleep(1);
 
             leptess = true;
          

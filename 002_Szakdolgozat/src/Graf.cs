@@ -367,7 +367,8 @@ namespace Szakdolgozat
 
                     }
 
-
+                    olvasOlow.Dispose();
+                    tolto.Dispose();
 
                 }
 
@@ -434,6 +435,13 @@ namespace Szakdolgozat
 
 
             }
+
+            // formKitolt is a system brush and is not disposed.
+            csOlow.Dispose();
+            csKitolt.Dispose();
+            csKitoltKozep.Dispose();
+            atmenetSzin.Dispose();
+            nevek.Dispose();
 
 
 

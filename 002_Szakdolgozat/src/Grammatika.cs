@@ -39,10 +39,10 @@ namespace Szakdolgozat
         public bool grafikusE;
         public bool redukcio;
         /// <summary>
-        /// Stepping handshake with the UI thread. Var spins while this is true, so another thread
+        /// Stepping handshake with the UI thread. Var waits while this is true, so another thread
         /// must set it to false to let one step run.
         /// </summary>
-        public bool leptess;
+        public volatile bool leptess;
 
         private BackgroundWorker bworker;
         //-----------------------------------------------------------------ALAP GRAMMATIKÁZÓ ------------------------------------------------------------------------------------------//
@@ -219,12 +219,12 @@ namespace Szakdolgozat
         }
 
         /// <summary>
-        /// Busy-waits on the flag and then re-arms it, so each release lets exactly one pause point
-        /// pass.
+        /// Waits on the flag, sleeping between reads, and then re-arms it, so each release lets
+        /// exactly one pause point pass.
         /// </summary>
         internal void Var()
         { 
-            while(leptess);
+            while(leptess) Thread.Sleep(1);
             leptess = true;
         }
 
@@ -1703,7 +1703,7 @@ namespace Szakdolgozat
 
             while(-1 != sztmp.IndexOf(torlosJel))
             {
-                sztmp = sztmp.Remove(sztmp.IndexOf(torlosJel), 1);
+                sztmp = sztmp.Remove(sztmp.IndexOf(torlosJel), torlosJel.Length);
             }
 
             return sztmp;
@@ -1736,7 +1736,7 @@ namespace Szakdolgozat
                     // remove further occurrences from those results.
                     for (int i = 0; -1 != i && -1 != item.IndexOf(torlosJel, i); i = item.IndexOf(torlosJel, i + 1))
                     {
-                        string torlodes = item.Remove(item.IndexOf(torlosJel, i), 1);
+                        string torlodes = item.Remove(item.IndexOf(torlosJel, i), torlosJel.Length);
 
                         if (torlodes != "")
                         {
@@ -1823,9 +1823,9 @@ namespace Szakdolgozat
                         if (hossz != it.Length)
                         {
                             // The character right after the match decides whether "A" is just the
-                            // prefix of a longer name.
+                            // prefix of a longer name; then a later whole "A" still counts.
                             char isPluszJel = Convert.ToChar(it.Substring(hossz, 1));
-                            if (!(isPluszJel.CompareTo(pluszJel)== 0 || Char.IsNumber(isPluszJel)))
+                            if (!(isPluszJel.CompareTo(pluszJel)== 0 || Char.IsNumber(isPluszJel)) || KeresoLevezetesben(baloldal, it))
                             {
                                 UjLevezetes(kimenet, item.Key, it);
                             }
@@ -2061,8 +2061,8 @@ namespace Szakdolgozat
                         {
                             foreach (string levezethetoTer in levezethetoTerminalis)
                             {
-                                // Removes only the first character of the symbol, so it is exact
-                                // only for one-character names.
+                                // Removes every occurrence of the symbol's text, so it is exact
+                                // only when no other name starts with that text.
                                 string atalakitott = Atalakit(tmp,levezethetoTer);
                                 UjLevezetes(ideig, tmpT.Key, atalakitott);
                             }

@@ -36,13 +36,14 @@ namespace Szakdolgozat
             Location = new Point(50, loc.Y + 40);
         }
         /// <summary>
-        /// Returns p + (p-1) + ... + 1 + 1, which is p(p+1)/2 + 1; for p = 4 that is 10 + 1 = 11.
-        /// Recursion depth equals p, which the 23-character MaxLength of the word box keeps small.
+        /// Returns p + (p-1) + ... + 1, which is p(p+1)/2, the cell count of the pyramid; for p = 4
+        /// that is 10. Recursion depth equals p, which the 23-character MaxLength of the word box
+        /// keeps small.
         /// </summary>
         private int FaktorialisHelyettPlusz(int p)
         {
             if (p == 0)
-                return 1;
+                return 0;
             else
                 return p + FaktorialisHelyettPlusz(p - 1);
 
