@@ -156,7 +156,7 @@ namespace Szakdolgozat
 
                 // Recomputes the stored type. The return value is not needed here because Tipus
                 // also sets the field.
-                int dw = Tipus();
+                Tipus();
             }
         }
 
@@ -469,7 +469,6 @@ namespace Szakdolgozat
         /// </summary>
         private void EpszilonMentesitesRemoveHbelit(List<string> torlendok)
         {
-            List<string> kitorlendok = new List<string>();
             foreach (string eltorlendo in torlendok)
             {
                 RemoveLevezetest(p, eltorlendo, "$");
@@ -556,18 +555,18 @@ namespace Szakdolgozat
                 bworker.ReportProgress(16, "az egy láncszabály");
                 Egyetv2Leptet();
             }
-            bool strike1;
+            bool vanLancszabaly;
             // Repeats while any rule of the form A -> B (one grammar symbol, no terminal) remains.
             // Copying B's rules into A can bring in new chain rules.
             do
             {
-                strike1 = false;
+                vanLancszabaly = false;
 
                 foreach (var item in p)
                 {
                     // Every symbol reachable from this key through chain rules alone.
                     List<string> elemek = LancMentesites_H_HalmazMeghatarozasa(item.Key);
-                    bool forr = false;
+                    bool voltLanc = false;
 
                     foreach (var elem in elemek)
                     {
@@ -576,7 +575,7 @@ namespace Szakdolgozat
                         UjLevezetes(p, item.Key, p[elem]);
                         RemoveLevezetest(p, item.Key, elem);
 
-                        forr = true;
+                        voltLanc = true;
                         if (grafikusE)
                         {
                             bworker.ReportProgress(7);
@@ -597,7 +596,7 @@ namespace Szakdolgozat
                     if (grafikusE)
                     {
                         bworker.ReportProgress(7);
-                        if (forr) { EgyetLeptet(); }
+                        if (voltLanc) { EgyetLeptet(); }
                     }
                 }
                 foreach (var item in p)
@@ -607,11 +606,11 @@ namespace Szakdolgozat
                         // A chain rule is a right side with exactly one grammar symbol and no
                         // terminal, for example "B" or "B'".
                         if (SzamaNyelviJeleknek(elem) == 1 && SzamaTerminalisJeleknek(elem) == 0)
-                        { strike1 = true; break; }
+                        { vanLancszabaly = true; break; }
                     }
-                    if (strike1) break;
+                    if (vanLancszabaly) break;
                 }
-            } while (strike1);
+            } while (vanLancszabaly);
             if (grafikusE)
             {
                 bworker.ReportProgress(30);
@@ -682,25 +681,25 @@ namespace Szakdolgozat
         /// previous round and collects new chain targets. The start key itself is not put in the
         /// result unless some chain leads back to it.
         /// </summary>
-        private List<string> LancMentesites_H_HalmazMeghatarozasa(string p)
+        private List<string> LancMentesites_H_HalmazMeghatarozasa(string kulcs)
         {
             List<string> eredmeny = new List<string>(); //végső eredmény
-            List<string> funciDont = new List<string>(); // amit vizsgálni szeretnék
+            List<string> vizsgalandok = new List<string>(); // amit vizsgálni szeretnék
             List<string> tmp = new List<string>(); //temporális adattároló
-            tmp.Add(p);
+            tmp.Add(kulcs);
             bool uj = true;
 
             if (grafikusE)
             {
-                bworker.ReportProgress(2, p + " -> ");
+                bworker.ReportProgress(2, kulcs + " -> ");
             }
 
             while (uj)
             {
                 uj = false;
                 // Symbols found last round become the ones to examine this round.
-                tmp.AddRange(funciDont);
-                funciDont.Clear();
+                tmp.AddRange(vizsgalandok);
+                vizsgalandok.Clear();
 
                 foreach (string tempk in tmp)
                 {
@@ -710,9 +709,8 @@ namespace Szakdolgozat
                         bworker.ReportProgress(4, tempk + " -> ");
                     }
 
-                    // this.p is needed because the parameter named p hides the field. A chain
-                    // target without its own key throws here.
-                    foreach (string tempe in this.p[tempk])
+                    // A chain target without its own key throws here.
+                    foreach (string tempe in p[tempk])
                     {
                         if (SzamaNyelviJeleknek(tempe)==1 && SzamaTerminalisJeleknek(tempe)==0)
                         {
@@ -720,7 +718,7 @@ namespace Szakdolgozat
                             // such as A -> B, B -> A end.
                             if (!eredmeny.Contains(tempe) && !tmp.Contains(tempe))
                             {
-                                funciDont.Add(tempe);
+                                vizsgalandok.Add(tempe);
 
                                 if (grafikusE)
                                 {
@@ -736,7 +734,7 @@ namespace Szakdolgozat
                     }
                 }
 
-                eredmeny.AddRange(funciDont);
+                eredmeny.AddRange(vizsgalandok);
                 tmp.Clear();
             }
 
@@ -811,15 +809,15 @@ namespace Szakdolgozat
                     // form.
                     if (it.Length>1)
                     {
-                        char[] tmppChars = it.ToCharArray();
+                        char[] karakterek = it.ToCharArray();
 
-                        foreach (char temppChars in tmppChars)
+                        foreach (char karakter in karakterek)
                         {
-                            if (char.IsLower(temppChars))
+                            if (char.IsLower(karakter))
                             {
-                                if (!atalakitasok.ContainsKey(temppChars))
+                                if (!atalakitasok.ContainsKey(karakter))
                                 {               
-                                string stmp = char.ToUpper(temppChars) + pluszJel.ToString();
+                                string stmp = char.ToUpper(karakter) + pluszJel.ToString();
                                 // Adds primes until the name is unused. Only existing keys are
                                 // checked, not names created earlier in this loop.
                                 while (p.ContainsKey(stmp))
@@ -827,12 +825,12 @@ namespace Szakdolgozat
                                     stmp += pluszJel;
                                 }
 
-                                    atalakitasok.Add(temppChars, stmp);
+                                    atalakitasok.Add(karakter, stmp);
 
                                     if (grafikusE)
                                     {
-                                        bworker.ReportProgress(2, temppChars.ToString() + " ");
-                                        bworker.ReportProgress(5, new List<string> { item.Key + " ->", temppChars.ToString(),"info"});
+                                        bworker.ReportProgress(2, karakter.ToString() + " ");
+                                        bworker.ReportProgress(5, new List<string> { item.Key + " ->", karakter.ToString(),"info"});
                                     }
                                 }
                             }
@@ -1052,8 +1050,8 @@ namespace Szakdolgozat
                         bworker.ReportProgress(20, new List<string> { "\n  Meglévő alkalmazható szabály keresése a grammatikában", "alap" });
                         Egyetv2Leptet();
                     }
-                    string j66 = null;
-                    bool know3rdPluz = false;
+                    string levezetoJel = null;
+                    bool vanLevezetoJel = false;
                     // Keys having R exactly as one of their right sides.
                     List<string> k = KeresoLevezetes(p, mostCsatlakozo, false);
                     foreach (string r in k)
@@ -1062,11 +1060,11 @@ namespace Szakdolgozat
                         // xN keeps the language unchanged.
                         if (SzamaLevezetes(p, r) == 1)
                         {
-                            know3rdPluz = true;
-                            j66 = r;
+                            vanLevezetoJel = true;
+                            levezetoJel = r;
                             if (grafikusE)
                             {
-                                bworker.ReportProgress(15,new List<string> { j66 + " ->", "info"});
+                                bworker.ReportProgress(15,new List<string> { levezetoJel + " ->", "info"});
                                 bworker.ReportProgress(20, new List<string> { "\n  Találtam őt levezető nyelvtani jelet, ezért új szabály bevezetése nem szükséges", "szurke" });
                                 EgyetLeptet();
                             }
@@ -1075,38 +1073,38 @@ namespace Szakdolgozat
                     }
                     
 
-                    if (!know3rdPluz)
+                    if (!vanLevezetoJel)
                     {
                         // Fresh name: the first letter of the key plus the lowest unused number,
                         // for example S1, then S2.
                         int db=1;
-                        j66 = item.Key.Substring(0, 1);
+                        levezetoJel = item.Key.Substring(0, 1);
 
-                        if(!KeresoKulcs(p,(j66 + db)))
+                        if(!KeresoKulcs(p,(levezetoJel + db)))
                         {
-                            j66 += db;
+                            levezetoJel += db;
                         }
                         else
                         {
                             db++;
-                            while(KeresoKulcs(p, (j66+db)))
+                            while(KeresoKulcs(p, (levezetoJel+db)))
                             {
                                 db++;
                             }
-                            j66 += db;
+                            levezetoJel += db;
                         }
-                        UjLevezetes(this.p, j66, mostCsatlakozo);
+                        UjLevezetes(this.p, levezetoJel, mostCsatlakozo);
                         if (grafikusE)
                         {
                             bworker.ReportProgress(13, szabToString());
-                            bworker.ReportProgress(15, new List<string> { j66 + " ->", "uj" });
+                            bworker.ReportProgress(15, new List<string> { levezetoJel + " ->", "uj" });
                             bworker.ReportProgress(20, new List<string> { "\n  Nem találtam őt levezető nyelvtani jelet, ezért új szabály bevezetése szükséges", "szurke" });
                             EgyetLeptet();
                         }
                     }
 
                     // For example "a" + "S1" gives "aS1".
-                    maradt += j66;
+                    maradt += levezetoJel;
 
                     UjLevezetes(p, item.Key, maradt);
                     if (grafikusE)
@@ -1119,7 +1117,7 @@ namespace Szakdolgozat
                     RemoveLevezetest(p, item.Key, it);
                     if (grafikusE)
                     {
-                        bworker.ReportProgress(15, new List<string> { j66 + " ->", "info" });
+                        bworker.ReportProgress(15, new List<string> { levezetoJel + " ->", "info" });
                         bworker.ReportProgress(6,new List<string>{ item.Key + " ->", maradt, "uj" });
                         bworker.ReportProgress(6,new List<string>{ item.Key + " ->", it, "torles" });
                         bworker.ReportProgress(9, "\n  Módosítások: ");
@@ -1212,8 +1210,8 @@ namespace Szakdolgozat
                         bworker.ReportProgress(20,new List<string>{ "\n  Meglévő alkalmazható szabály keresése a grammatikában", "alap"});
                         Egyetv2Leptet();
                     }
-                    string j66 = null;
-                    bool know3rdPluz = false;
+                    string levezetoJel = null;
+                    bool vanLevezetoJel = false;
                     List<string> k = KeresoLevezetes(p, mostCsatlakozo, false);
                     foreach (string r in k)
                     {
@@ -1221,11 +1219,11 @@ namespace Szakdolgozat
                         // rule would add extra derivations.
                         if (SzamaLevezetes(p, r) == 1)
                         {
-                            know3rdPluz = true;
-                            j66 = r;
+                            vanLevezetoJel = true;
+                            levezetoJel = r;
                             if (grafikusE)
                             {
-                                bworker.ReportProgress(15, new List<string> { j66 + " ->", "info" });
+                                bworker.ReportProgress(15, new List<string> { levezetoJel + " ->", "info" });
                                 bworker.ReportProgress(20, new List<string>{ "\n  Találtam őt levezető nyelvtani jelet, ezért új szabály bevezetése nem szükséges", "szurke"});
                                 EgyetLeptet();
                             }
@@ -1233,39 +1231,39 @@ namespace Szakdolgozat
                         }
                     }
 
-                    if (!know3rdPluz)
+                    if (!vanLevezetoJel)
                     {
                         int db = 1;
                         // Names start from the first character of the key, so a key "A'" gives
                         // "A1", "A2" and so on.
-                        j66 = item.Key.Substring(0, 1);
+                        levezetoJel = item.Key.Substring(0, 1);
 
-                        if (!KeresoKulcs(p, (j66 + db)))
+                        if (!KeresoKulcs(p, (levezetoJel + db)))
                         {
-                            j66 += db;
+                            levezetoJel += db;
                         }
                         else
                         {
                             db++;
-                            while (KeresoKulcs(p, (j66 + db)))
+                            while (KeresoKulcs(p, (levezetoJel + db)))
                             {
                                 db++;
                             }
-                            j66 += db;
+                            levezetoJel += db;
                         }
 
-                        UjLevezetes(this.p, j66, mostCsatlakozo);
+                        UjLevezetes(this.p, levezetoJel, mostCsatlakozo);
                         if (grafikusE)
                         {
                             bworker.ReportProgress(13, szabToString());
-                            bworker.ReportProgress(15,new List<string>{ j66 + " ->", "uj"});
+                            bworker.ReportProgress(15,new List<string>{ levezetoJel + " ->", "uj"});
                             bworker.ReportProgress(20, new List<string> { "\n  Nem találtam őt levezető nyelvtani jelet, ezért új szabály bevezetése szükséges: ", "szurke" });
                             bworker.ReportProgress(8,new List<string>{ " új ", "uj"});
                             EgyetLeptet();
                         }
                     }
 
-                    maradt += j66;
+                    maradt += levezetoJel;
 
                     UjLevezetes(p, item.Key, maradt);
                     if(grafikusE)
@@ -1275,7 +1273,7 @@ namespace Szakdolgozat
                     RemoveLevezetest(p, item.Key, it);
                     if (grafikusE)
                     {
-                        bworker.ReportProgress(15,new List<string>{ j66 + " ->", "info"});
+                        bworker.ReportProgress(15,new List<string>{ levezetoJel + " ->", "info"});
                         bworker.ReportProgress(6,new List<string>{ item.Key + " ->", maradt, "uj" });
                         bworker.ReportProgress(6,new List<string>{ item.Key + " ->", it, "torles" });
                         bworker.ReportProgress(9, "\n  Módosítások: ");
@@ -1699,14 +1697,12 @@ namespace Szakdolgozat
         //A szóból a törlendő jel összes előfordulását kitörli
         private string Atalakit(string szo, string torlosJel)
         {
-            string sztmp = szo;
-
-            while(-1 != sztmp.IndexOf(torlosJel))
+            while(-1 != szo.IndexOf(torlosJel))
             {
-                sztmp = sztmp.Remove(sztmp.IndexOf(torlosJel), torlosJel.Length);
+                szo = szo.Remove(szo.IndexOf(torlosJel), torlosJel.Length);
             }
 
-            return sztmp;
+            return szo;
         }
 
         #region Epszilon mentesítéshez használt változat
@@ -1824,8 +1820,8 @@ namespace Szakdolgozat
                         {
                             // The character right after the match decides whether "A" is just the
                             // prefix of a longer name; then a later whole "A" still counts.
-                            char isPluszJel = Convert.ToChar(it.Substring(hossz, 1));
-                            if (!(isPluszJel.CompareTo(pluszJel)== 0 || Char.IsNumber(isPluszJel)) || KeresoLevezetesben(baloldal, it))
+                            char kovetkezo = it[hossz];
+                            if (!(kovetkezo.CompareTo(pluszJel)== 0 || Char.IsNumber(kovetkezo)) || KeresoLevezetesben(baloldal, it))
                             {
                                 UjLevezetes(kimenet, item.Key, it);
                             }
@@ -1851,8 +1847,8 @@ namespace Szakdolgozat
                 int tmp = index + keresendo.Length;
                 if (tmp < szo.Length)
                 {
-                    char isPlusz = Convert.ToChar(szo.Substring(tmp, 1));
-                    if (!(isPlusz.CompareTo(pluszJel) == 0 || Char.IsNumber(isPlusz))) 
+                    char kovetkezo = szo[tmp];
+                    if (!(kovetkezo.CompareTo(pluszJel) == 0 || Char.IsNumber(kovetkezo))) 
                     {
                         return true;
                     }
@@ -1956,7 +1952,7 @@ namespace Szakdolgozat
         /// </summary>
         private bool KeresoLevezetes(List<string> nyelviJelek, Dictionary<string, List<string>> szabalyListam, string keresendo, bool EgyJelKeresese)
         {
-            bool strikeone = false;
+            bool voltUj = false;
 
             if (grafikusE)
             {
@@ -1981,7 +1977,7 @@ namespace Szakdolgozat
                         {
                             if (!nyelviJelek.Contains(item.Key)) 
                             { 
-                                nyelviJelek.Add(item.Key); strikeone = true;
+                                nyelviJelek.Add(item.Key); voltUj = true;
                                 if(grafikusE && aktAlg == AktualisAlg.Epszilon)
                                 {
                                     bworker.ReportProgress(2, item.Key + " ");
@@ -1997,7 +1993,7 @@ namespace Szakdolgozat
                     {
                         if (!nyelviJelek.Contains(item.Key)) 
                         { 
-                            nyelviJelek.Add(item.Key); strikeone = true;
+                            nyelviJelek.Add(item.Key); voltUj = true;
                             if(grafikusE)
                             {
                                 if( aktAlg == AktualisAlg.Epszilon)
@@ -2032,7 +2028,7 @@ namespace Szakdolgozat
                     bworker.ReportProgress(3, "");
                 }
             }
-            return strikeone;
+            return voltUj;
         }
 
         /// <summary>
@@ -2579,7 +2575,7 @@ namespace Szakdolgozat
 
                     foreach (KeyValuePair<string, List<string>> item in p)
                     {
-                        bool emberbe = false;
+                        bool talalt = false;
 
                         if (grafikusE)
                         {
@@ -2599,14 +2595,14 @@ namespace Szakdolgozat
                                     bworker.ReportProgress(6, new List<string> { item.Key + " ->", m, "info" });
                                     EgyetLeptet();
                                     bworker.ReportProgress(7);
-                                    emberbe = true;
+                                    talalt = true;
                                 }
                                 break;
                             }
                         }
                         if (grafikusE)
                         {
-                            if (!emberbe) 
+                            if (!talalt) 
                             {
                                 EgyetLeptet(); 
                             }
@@ -2674,9 +2670,9 @@ namespace Szakdolgozat
                 List<string> ids = new List<string>();
                 ids.AddRange(p.Keys);
 
-                foreach (string cuccServerOFF in elerhetoJelek)
+                foreach (string elerheto in elerhetoJelek)
                 {
-                    ids.Remove(cuccServerOFF);
+                    ids.Remove(elerheto);
                 }
 
                 if (grafikusE)
@@ -2809,7 +2805,7 @@ namespace Szakdolgozat
 
             char[] levSzoElemek = levezetendoSzo.ToCharArray();
 
-            CYKHHalmaza KESCsukParos = new CYKHHalmaza();
+            CYKHHalmaza hHalmaz = new CYKHHalmaza();
 
             // Position of the current letter, counted from 1 to match the table indices.
             int elindulunk1el = 0;
@@ -2835,7 +2831,7 @@ namespace Szakdolgozat
                         // Base row: symbols with a rule that is exactly this one letter.
                         if (te == item.ToString())
                         {
-                            KESCsukParos.UjElem(szabaly.Key, elindulunk1el, elindulunk1el);
+                            hHalmaz.UjElem(szabaly.Key, elindulunk1el, elindulunk1el);
 
                             if (grafikusE)
                             {
@@ -2856,7 +2852,7 @@ namespace Szakdolgozat
                 }
                 if (leptetesModja == LeptetesModja.Kilepo)
                 {
-                    bworker.ReportProgress(16, new List<object> { 0, (elindulunk1el - 1), KESCsukParos.ElemeiToString(elindulunk1el, elindulunk1el) });
+                    bworker.ReportProgress(16, new List<object> { 0, (elindulunk1el - 1), hHalmaz.ElemeiToString(elindulunk1el, elindulunk1el) });
                 }
             }
 
@@ -2872,10 +2868,10 @@ namespace Szakdolgozat
                 for (int szo = 1; szo <= (levSzoElemek.Length - hossz); szo++)
                 {
                     elindulunk1el = 1;
-                    int debug33Counter = 0;
+                    int felosztasSzama = 0;
                     // End index of the cell. For example szo = 2 and hossz = 1 give cell (2,3).
-                    int harmadikForInicializacio = szo + hossz;
-                    if (harmadikForInicializacio > szo)
+                    int cellaVege = szo + hossz;
+                    if (cellaVege > szo)
                     {
                         if (grafikusE)
                         {
@@ -2887,17 +2883,17 @@ namespace Szakdolgozat
 
                         // Every split point: left part szo..i and right part i+1..end. For
                         // example, cell (1,3) splits as (1,1)+(2,3) and (1,2)+(3,3).
-                        for (int i = szo; i <= (harmadikForInicializacio - 1); i++)
+                        for (int i = szo; i <= (cellaVege - 1); i++)
                         {
                             List<string> bal = new List<string>();
                             List<string> jobb = new List<string>();
 
-                            bal.AddRange(KESCsukParos.Elemei(szo, i));
-                            jobb.AddRange(KESCsukParos.Elemei(i + 1, harmadikForInicializacio));
+                            bal.AddRange(hHalmaz.Elemei(szo, i));
+                            jobb.AddRange(hHalmaz.Elemei(i + 1, cellaVege));
 
                             if (grafikusE)
                             {
-                                bworker.ReportProgress(6,new List<object>{ KESCsukParos.ElemeiToString(szo, i), KESCsukParos.ElemeiToString(i + 1, harmadikForInicializacio), (elindulunk1el - 1), (szo - 1), (hossz - elindulunk1el), (szo + debug33Counter) });
+                                bworker.ReportProgress(6,new List<object>{ hHalmaz.ElemeiToString(szo, i), hHalmaz.ElemeiToString(i + 1, cellaVege), (elindulunk1el - 1), (szo - 1), (hossz - elindulunk1el), (szo + felosztasSzama) });
                                 CYK1vAlDoboztLeptet();
                             }
 
@@ -2918,7 +2914,7 @@ namespace Szakdolgozat
                                         // for example "AB". felepitett builds up across all splits
                                         // of this cell and holds no duplicates.
                                         KeresoLevezetes(felepitett, p, balJel + jobbJel, false);
-                                        KESCsukParos.UjElem(felepitett, szo, harmadikForInicializacio);
+                                        hHalmaz.UjElem(felepitett, szo, cellaVege);
 
                                         if (grafikusE)
                                         {
@@ -2931,22 +2927,22 @@ namespace Szakdolgozat
 
                             if (grafikusE)
                             {
-                                bworker.ReportProgress(9, new List<int> { (elindulunk1el - 1), (szo - 1), (hossz - elindulunk1el), (szo + debug33Counter) });
+                                bworker.ReportProgress(9, new List<int> { (elindulunk1el - 1), (szo - 1), (hossz - elindulunk1el), (szo + felosztasSzama) });
                                 elindulunk1el++;
-                                debug33Counter++;
+                                felosztasSzama++;
                             }
 
                             if (leptetesModja == LeptetesModja.Kilepo)
                             {
-                                bworker.ReportProgress(9, new List<int> { (elindulunk1el - 1), (szo - 1), (hossz - elindulunk1el), (szo + debug33Counter) });
+                                bworker.ReportProgress(9, new List<int> { (elindulunk1el - 1), (szo - 1), (hossz - elindulunk1el), (szo + felosztasSzama) });
                             }
                         }
 
                         // An empty cell gets a "" placeholder, so later reads of the cell are
                         // never empty.
-                        if (KESCsukParos.Urese(szo, harmadikForInicializacio))
+                        if (hHalmaz.Urese(szo, cellaVege))
                         {
-                            KESCsukParos.UjElem("", szo, harmadikForInicializacio);
+                            hHalmaz.UjElem("", szo, cellaVege);
                         }
 
                         if (grafikusE)
@@ -2956,7 +2952,7 @@ namespace Szakdolgozat
 
                         if (leptetesModja == LeptetesModja.Kilepo)
                         {
-                            bworker.ReportProgress(16,new List<object> { hossz, (szo - 1), KESCsukParos.ElemeiToString(szo, harmadikForInicializacio) });
+                            bworker.ReportProgress(16,new List<object> { hossz, (szo - 1), hHalmaz.ElemeiToString(szo, cellaVege) });
                         }
                     }
                 }
@@ -2980,7 +2976,7 @@ namespace Szakdolgozat
 
             // The top cell covers the whole word. An empty word has no such cell and is not
             // handled here.
-            if (KESCsukParos.Elemei(1, levSzoElemek.Length).Contains(kezdoSzimbolum))
+            if (hHalmaz.Elemei(1, levSzoElemek.Length).Contains(kezdoSzimbolum))
             {
                 if (grafikusE || leptetesModja == LeptetesModja.Kilepo)
                 {
