@@ -136,7 +136,7 @@ namespace Szakdolgozat.Tests
             Assert.True(a.VegAllapotE(new Allapot("C,B")));
             Assert.False(a.VegAllapotE(new Allapot("A")));
             Assert.Equal(2, a.getAtmenetek()[0].getUjAllapotok("a").Count);
-            Assert.True(a.getAtmenetek()[0].UjAllapotok("b"));
+            Assert.True(a.getAtmenetek()[0].NincsUjAllapot("b"));
             // Ugyanaz a halmaz kétszer az állapotok sorában egyszer kerül be.
             Automata d = new Automata();
             d.Feltolt("{A},{B,A},{A,B}\r\na\r\n{A}\r\n{A,B}\r\n{A} {A,B};\r\n{B,A} {A};\r\n");

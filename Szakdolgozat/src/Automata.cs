@@ -90,7 +90,7 @@ namespace Szakdolgozat
                     d.Add(c.ToString(), l);
                 }
 
-                atmenetfv.Add(new AutomataElem(e.getAllapots(), d));
+                atmenetfv.Add(new AutomataElem(e.getAlapAllapot(), d));
             }
 
         }
@@ -114,7 +114,7 @@ namespace Szakdolgozat
         public void Feltolt(String aut)
         {
             Tisztit();
-            StringBuilder automata = new StringBuilder(aut.ToString().Replace("\n", "@"));
+            StringBuilder automata = new StringBuilder(aut.Replace("\n", "@"));
             automata = automata.Replace("\r", "");
 
             // The text format is line based: states, alphabet, start state, final states, then one
@@ -218,10 +218,8 @@ namespace Szakdolgozat
         //Fájlból beolvasott bemenetet dolgozza fel a terminális ábécébe 
         private void MeghatTerminalisok(String abc)
         {
-            char c;
-            foreach (char k in abc)
+            foreach (char c in abc)
             {
-                c = k;
                 if (c != ',')
                 {
                     bemenoabc.Add(c);
@@ -308,7 +306,7 @@ namespace Szakdolgozat
             {
                 foreach (AutomataElem e in atmenetfv)
                 {
-                    if (e.Osszehasonlit(v.getAllapots()))
+                    if (e.Osszehasonlit(v.getAlapAllapot()))
                         e.hozzaFuz(v);
                 }
             }
@@ -352,16 +350,16 @@ namespace Szakdolgozat
                 aut.Append(e.getAlapAll() + " ");
                 foreach (char s in bemenoabc)
                 {
-                    string asd = e.getAtmenetek(s.ToString());
+                    string celok = e.getAtmenetek(s.ToString());
                     // A letter with no target is written as "{}" so every row keeps one field per
                     // letter and can be read back by MeghatAtmenetek.
-                    if (asd == "")
+                    if (celok == "")
                     {
                         aut.Append("{};");
                     }
                     else
                     {
-                        aut.Append(asd + ";");
+                        aut.Append(celok + ";");
                     }
                 }
 
@@ -439,7 +437,7 @@ namespace Szakdolgozat
             {
                 foreach (Char c in bemenoabc)
                 {
-                    if (atm.UjAllapotok(c.ToString())) //Ha beolvasásra nem állnak rendelkezésre elemek
+                    if (atm.NincsUjAllapot(c.ToString())) //Ha beolvasásra nem állnak rendelkezésre elemek
                     {
                         atm.addUj(hibaallapot, c.ToString());
                         if (grafikusE)
@@ -575,7 +573,7 @@ namespace Szakdolgozat
                             Boolean megvanIlyenAkkor = false;
                             foreach (AutomataElem ae in ujak)
                             {
-                                if (ae.Osszehasonlit(elem.getAllapots()))
+                                if (ae.Osszehasonlit(elem.getAlapAllapot()))
                                 {
                                     megvanIlyenAkkor = true;
                                     break;
@@ -583,7 +581,7 @@ namespace Szakdolgozat
                             }
                             foreach (AutomataElem ae in akt)
                             {
-                                if (ae.Osszehasonlit(elem.getAllapots()))
+                                if (ae.Osszehasonlit(elem.getAlapAllapot()))
                                 {
                                     megvanIlyenAkkor = true;
                                     break;
@@ -623,8 +621,8 @@ namespace Szakdolgozat
 
                 foreach (AutomataElem ae in akt)
                 {
-                    List<int> largAkt = new List<int>();
-                    foreach (string a in ae.getAllapots().getAllapot())
+                    List<int> kiemeltSorok = new List<int>();
+                    foreach (string a in ae.getAlapAllapot().getAllapot())
                     {
                         int ind = 0;
                         foreach (AutomataElem atm in atmenetfv)
@@ -640,7 +638,7 @@ namespace Szakdolgozat
                                     if (grafikusE)
                                     {
                                         bw.ReportProgress(14, new List<int> { ind, bemenoabc.IndexOf(c) });
-                                        largAkt.Add(ind);
+                                        kiemeltSorok.Add(ind);
                                     }
                                 }
                             }
@@ -674,7 +672,7 @@ namespace Szakdolgozat
                     if (grafikusE)
                     {
                         int db = bemenoabc.Count;
-                        foreach (int k in largAkt)
+                        foreach (int k in kiemeltSorok)
                         {
                             for (int i = 0; i < db; i++)
                             {
@@ -782,9 +780,7 @@ namespace Szakdolgozat
                 bw.ReportProgress(1, "\n1. Összefüggőség vizsgálata");
                 Egyetv2Leptet();
             }
-            List<Allapot> osszefuggo = new List<Allapot>();
-           
-            osszefuggo = OsszefuggosegVizsg();
+            List<Allapot> osszefuggo = OsszefuggosegVizsg();
 
             if (grafikusE)
             {
@@ -809,8 +805,6 @@ namespace Szakdolgozat
             {
                 bw.ReportProgress(19);
             }
-
-            Dictionary<int, List<EkvivalensAllapot>> ekvivalensAllapotok = new Dictionary<int, List<EkvivalensAllapot>>();
 
             if (grafikusE)
             {
@@ -848,7 +842,7 @@ namespace Szakdolgozat
                 if (!benneVan)
                 {
                     torles.Add(e);
-                    elfelejtett.Add(e.getAllapots());
+                    elfelejtett.Add(e.getAlapAllapot());
                 }
             }
 
@@ -1053,7 +1047,7 @@ namespace Szakdolgozat
                     Allapot kez;
                     List<AutomataElem> autom;
                     List<Char> bemAbc;
-                    MinAutUjj(ekvivalensAllapotok, atmenetek, ekvAnnyi, out al, out vegAl, out kez, out autom, out bemAbc);
+                    MinAutKozbulso(ekvivalensAllapotok, atmenetek, ekvAnnyi, out al, out vegAl, out kez, out autom, out bemAbc);
                     Automata temp = new Automata();
                     temp.Feltolt(al, kez, vegAl, bemAbc, autom);
 
@@ -1110,11 +1104,8 @@ namespace Szakdolgozat
         }
 
         //Minimális-Automata Konvertálás, mivel az eredeti szerkezeten lehet még sok elem, amire nincs szükség
-        private void MinAutUjj(Dictionary<int, List<EkvivalensAllapot>> ekvivalensAll, Dictionary<int, List<AutomataElem>> atmenetek, int i, out List<Allapot> alap, out List<Allapot> vegall, out Allapot kez, out List<AutomataElem> aut, out List<Char> bemabc)
+        private void MinAutKozbulso(Dictionary<int, List<EkvivalensAllapot>> ekvivalensAll, Dictionary<int, List<AutomataElem>> atmenetek, int i, out List<Allapot> alap, out List<Allapot> vegall, out Allapot kez, out List<AutomataElem> aut, out List<Char> bemabc)
         {
-            alap = new List<Allapot> { };
-            vegall = new List<Allapot> { };
-            kez = new Allapot();
             aut = new List<AutomataElem> { };
 
             // In this variant the states, final states and start state are shared with this
@@ -1128,10 +1119,10 @@ namespace Szakdolgozat
             {
                 foreach (AutomataElem elem in atmenetek[i])
                 {
-                    if (elem.getAllapots().Osszehasonlit(al))
+                    if (elem.getAlapAllapot().Osszehasonlit(al))
                     {
                         AutomataElem ujElem = new AutomataElem();
-                        ujElem.AlapAllapotCsere(elem.getAllapots());
+                        ujElem.AlapAllapotCsere(elem.getAlapAllapot());
                         foreach (Char c in bemenoabc)
                         {
                           
@@ -1188,7 +1179,7 @@ namespace Szakdolgozat
                     // Only one member of a class (get[0]) supplies the outgoing transitions. Every
                     // member of a class has the same target classes, so the class transitions are
                     // the same whichever member is used.
-                    if (get.Count > 0 && el.getAllapots().Osszehasonlit(get[0]))
+                    if (get.Count > 0 && el.getAlapAllapot().Osszehasonlit(get[0]))
                     {
                         AutomataElem elem = new AutomataElem();
                         elem.AlapAllapotCsere(ujA);
@@ -1330,7 +1321,7 @@ namespace Szakdolgozat
                             // A state already placed in a class of this round is skipped, so each
                             // state is assigned exactly once even though the loop is over all of
                             // aktualis.
-                            if (elm.Keres(b.getAllapots()))
+                            if (elm.Keres(b.getAlapAllapot()))
                             {
                                 voltE = true;
                                 break;
@@ -1342,7 +1333,7 @@ namespace Szakdolgozat
                             EkvivalensAllapot j = new EkvivalensAllapot(osztaly);
                             osztaly++;
 
-                            j.Hozzaad(b.getAllapots());
+                            j.Hozzaad(b.getAlapAllapot());
                             foreach (var t in aktualis)
                             {
                                 // Gathers every state whose class-number transitions equal those
@@ -1351,7 +1342,7 @@ namespace Szakdolgozat
                                 // new class never mixes states from different old classes.
                                 if (t.Osszehasonlit(b.getAtm()))
                                 {
-                                    j.Hozzaad(t.getAllapots());
+                                    j.Hozzaad(t.getAlapAllapot());
                                 }
 
                             }
@@ -1364,12 +1355,12 @@ namespace Szakdolgozat
                         EkvivalensAllapot j = new EkvivalensAllapot(osztaly);
                         osztaly++;
 
-                        j.Hozzaad(b.getAllapots());
+                        j.Hozzaad(b.getAlapAllapot());
                         foreach (var t in aktualis)
                         {
                             if (t.Osszehasonlit(b.getAtm()))
                             {
-                                j.Hozzaad(t.getAllapots());
+                                j.Hozzaad(t.getAlapAllapot());
                             }
                         }
                         akt.Add(j);

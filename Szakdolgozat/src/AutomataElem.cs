@@ -60,7 +60,7 @@ namespace Szakdolgozat
             return termUjAllapot;
         }
 
-        public Allapot getAllapots()
+        public Allapot getAlapAllapot()
         {
             return alapAllapot;
         }
@@ -78,15 +78,14 @@ namespace Szakdolgozat
             }
             else
             {
-                List<Allapot> temp = new List<Allapot>();
-                return temp;
+                return new List<Allapot>();
             }
         }
 
         /// <summary>
         /// True when the symbol has no targets, whether the key is missing or its list is empty.
         /// </summary>
-        public Boolean UjAllapotok(String kulcsterminalis)
+        public Boolean NincsUjAllapot(String kulcsterminalis)
         {
             if (termUjAllapot.ContainsKey(kulcsterminalis))
             {
@@ -168,8 +167,7 @@ namespace Szakdolgozat
         /// </summary>
         public void hozzaFuz(AutomataElem elem)
         {
-            Dictionary<String, List<Allapot>> ujalm = new Dictionary<String, List<Allapot>>();
-            ujalm = elem.getAtm();
+            Dictionary<String, List<Allapot>> ujalm = elem.getAtm();
 
             foreach (KeyValuePair<String, List<Allapot>> alm in termUjAllapot)
             {
@@ -264,8 +262,7 @@ namespace Szakdolgozat
         /// </summary>
         public void Kiir()
         {
-            String alapallap = null;
-            alapallap = alapAllapot.Kiir();
+            String alapallap = alapAllapot.Kiir();
             foreach (KeyValuePair<String, List<Allapot>> p in termUjAllapot)
             {
                 String uj = null;
@@ -284,8 +281,7 @@ namespace Szakdolgozat
         public String getAutomataElem()
         {
             StringBuilder str = new StringBuilder();
-            String alapallap = null;
-            alapallap = alapAllapot.Kiir();
+            String alapallap = alapAllapot.Kiir();
             foreach (KeyValuePair<String, List<Allapot>> p in termUjAllapot)
             {
                 String uj = null;

@@ -228,34 +228,34 @@ namespace Szakdolgozat
             foreach (var atmenet in a.getAtmenetek())
             {
                 Csucs cs = new Csucs();
-                if (a.KezdoAllapotE(atmenet.getAllapots()))
+                if (a.KezdoAllapotE(atmenet.getAlapAllapot()))
                 {
-                    if (a.VegAllapotE(atmenet.getAllapots()))
+                    if (a.VegAllapotE(atmenet.getAlapAllapot()))
                     {
-                        cs.UjCsucs(atmenet.getAllapots(), true, true);
+                        cs.UjCsucs(atmenet.getAlapAllapot(), true, true);
                     }
                     else
                     {
-                        cs.UjCsucs(atmenet.getAllapots(), true, false);
+                        cs.UjCsucs(atmenet.getAlapAllapot(), true, false);
                     }
 
                 }
                 else
                 {
-                    if (a.VegAllapotE(atmenet.getAllapots()))
+                    if (a.VegAllapotE(atmenet.getAlapAllapot()))
                     {
-                        cs.UjCsucs(atmenet.getAllapots(), false, true);
+                        cs.UjCsucs(atmenet.getAlapAllapot(), false, true);
                     }
                     else
                     {
-                        cs.UjCsucs(atmenet.getAllapots(), false, false);
+                        cs.UjCsucs(atmenet.getAlapAllapot(), false, false);
                     }
                 }
                 foreach (var v in a.getABC())
                 {
                     foreach (var dst in atmenet.getUjAllapotok(v.ToString()))
                     {
-                        UjEl(atmenet.getAllapots(), dst, v.ToString());
+                        UjEl(atmenet.getAlapAllapot(), dst, v.ToString());
                     }
                 }
                 // Placeholder positions (0,0), (1,1), ... only keep point keys distinct;
@@ -284,7 +284,7 @@ namespace Szakdolgozat
         }
         internal void Rajzol(System.Drawing.Graphics g)
         {
-            Pen csOlow = new Pen(Color.Tan, 1.5f);
+            Pen csKorvonal = new Pen(Color.Tan, 1.5f);
             SolidBrush csKitolt = new SolidBrush(Color.Tan);
             SolidBrush csKitoltKozep = new SolidBrush(Color.Wheat);
             SolidBrush atmenetSzin = new SolidBrush(Color.Black);
@@ -304,7 +304,7 @@ namespace Szakdolgozat
 
                     // Edges are coloured by their enumeration index, so colours can change when
                     // edges are added.
-                    Pen olvasOlow = new Pen(SzinValaszto(db, elek.Count));
+                    Pen elVonal = new Pen(SzinValaszto(db, elek.Count));
                     Brush tolto = new SolidBrush(SzinValaszto(db, elek.Count));
                     db++;
 
@@ -350,7 +350,7 @@ namespace Szakdolgozat
                             Point v1 = new Point(kozepu.X - xforg1, kozepu.Y - yforg1);
                             Point v2 = new Point(kozepu.X - xforg2, kozepu.Y - yforg2);
 
-                            g.DrawLine(olvasOlow, rajzol_honnan, rajzol_hova);
+                            g.DrawLine(elVonal, rajzol_honnan, rajzol_hova);
                             g.DrawString(cimke, nevek, tolto, cimHel);
                             g.FillPolygon(tolto, new[] { rajzol_hova, v1, v2 });
                         }
@@ -360,14 +360,14 @@ namespace Szakdolgozat
                             Point v1 = new Point(kozepu.X + r + 5 + 5, kozepu.Y - plusz);
                             Point v2 = new Point(kozepu.X + r + 5 + plusz, kozepu.Y);
                             g.FillPolygon(tolto, new[] { rajzol_hova, v1, v2 });
-                            g.DrawArc(olvasOlow, kozepp.X, kozepp.Y - ATMERO, ATMERO, ATMERO, 0, 360);
+                            g.DrawArc(elVonal, kozepp.X, kozepp.Y - ATMERO, ATMERO, ATMERO, 0, 360);
                             g.DrawString(cimke, nevek, tolto, kozepp.X + ATMERO, kozepp.Y - ATMERO);
                         }
 
 
                     }
 
-                    olvasOlow.Dispose();
+                    elVonal.Dispose();
                     tolto.Dispose();
 
                 }
@@ -390,16 +390,16 @@ namespace Szakdolgozat
                             // Final states get an outer ring of diameter OSSZ filled with the form
                             // background, drawn around an inner circle of diameter ATMERO.
                             g.FillEllipse(formKitolt, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
-                            g.DrawEllipse(csOlow, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
+                            g.DrawEllipse(csKorvonal, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
                             g.FillEllipse(csKitoltKozep, p.X - r, p.Y - r, ATMERO, ATMERO);
-                            g.DrawEllipse(csOlow, p.X - r, p.Y - r, ATMERO, ATMERO);
+                            g.DrawEllipse(csKorvonal, p.X - r, p.Y - r, ATMERO, ATMERO);
                         }
                         else
                         {
                             g.FillEllipse(formKitolt, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
-                            g.DrawEllipse(csOlow, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
+                            g.DrawEllipse(csKorvonal, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
                             g.FillEllipse(csKitolt, p.X - r, p.Y - r, ATMERO, ATMERO);
-                            g.DrawEllipse(csOlow, p.X - r, p.Y - r, ATMERO, ATMERO);
+                            g.DrawEllipse(csKorvonal, p.X - r, p.Y - r, ATMERO, ATMERO);
                         }
                     }
                     else
@@ -407,13 +407,13 @@ namespace Szakdolgozat
                         if (a.kezdoCsucsE())
                         {
                             g.FillEllipse(csKitoltKozep, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
-                            g.DrawEllipse(csOlow, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
+                            g.DrawEllipse(csKorvonal, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
 
                         }
                         else
                         {
                             g.FillEllipse(csKitolt, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
-                            g.DrawEllipse(csOlow, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
+                            g.DrawEllipse(csKorvonal, p.X - r - 5, p.Y - r - 5, OSSZ, OSSZ);
 
                         }
                     }
@@ -437,7 +437,7 @@ namespace Szakdolgozat
             }
 
             // formKitolt is a system brush and is not disposed.
-            csOlow.Dispose();
+            csKorvonal.Dispose();
             csKitolt.Dispose();
             csKitoltKozep.Dispose();
             atmenetSzin.Dispose();
