@@ -724,22 +724,22 @@ namespace Szakdolgozat
         /// </summary>
         private void Kivesz(string p)
         {
-            int tinD = 0;
+            int sorIndex = 0;
             foreach (var item in nyelvVarazsloLbl)
             {
                 if (item.Text == p + " -> ")
                 {
-                    tabInd = nyelvVarazsloTxb[tinD].TabIndex;
+                    tabInd = nyelvVarazsloTxb[sorIndex].TabIndex;
                     break;
                 }
-                tinD++;
+                sorIndex++;
             }
-            nyelvVarazsloTabPage.Controls.Remove(nyelvVarazsloLbl[tinD]);
-            nyelvVarazsloTabPage.Controls.Remove(nyelvVarazsloTxb[tinD]);
-            nyelvVarazsloLbl.Remove(nyelvVarazsloLbl[tinD]);
-            nyelvVarazsloTxb.Remove(nyelvVarazsloTxb[tinD]);
+            nyelvVarazsloTabPage.Controls.Remove(nyelvVarazsloLbl[sorIndex]);
+            nyelvVarazsloTabPage.Controls.Remove(nyelvVarazsloTxb[sorIndex]);
+            nyelvVarazsloLbl.Remove(nyelvVarazsloLbl[sorIndex]);
+            nyelvVarazsloTxb.Remove(nyelvVarazsloTxb[sorIndex]);
 
-            UtanaLevokFeljebb(tinD);
+            UtanaLevokFeljebb(sorIndex);
             SzabalySzovegValtozottCheck();
         }
 
@@ -1066,7 +1066,7 @@ namespace Szakdolgozat
             foreach (string item in terminalisok)
             {
                 TextBox txb = new TextBox();
-                txb.Text = item.ToString();
+                txb.Text = item;
                 txb.Size = new Size(80, 20);
                 txb.BackColor = Color.LightGray;
                 txb.BorderStyle = BorderStyle.FixedSingle;
@@ -1224,18 +1224,18 @@ namespace Szakdolgozat
                         g.Add(terminalisok[n], f);
                         n++;
                     }
-                    AutomataElem placeholder = new AutomataElem(allapot, g);
-                    d.Add(placeholder);
+                    AutomataElem atmenetSor = new AutomataElem(allapot, g);
+                    d.Add(atmenetSor);
                     m++;
                 }
                 // Terminals are single characters, so Convert.ToChar gets exactly one character
                 // from each.
-                List<char> liszt = new List<char>();
+                List<char> bemenoAbc = new List<char>();
                 foreach (var item in terminalisok)
                 {
-                    liszt.Add(Convert.ToChar(item));
+                    bemenoAbc.Add(Convert.ToChar(item));
                 }
-                automata.Feltolt(allapots, e, K, liszt, d);
+                automata.Feltolt(allapots, e, K, bemenoAbc, d);
                 return true;
             }
             else
@@ -2353,20 +2353,20 @@ namespace Szakdolgozat
             int k = allapotatmenetek.IndexOf("@");
             int s = allapotatmenetek.IndexOf("@",k+1);
             if (s == -1) return false;
-            string eSeges = allapotatmenetek.Substring(0,k);
-            int g = eSeges.Length;
-            eSeges = eSeges.Replace(",", "");
+            string elsoSor = allapotatmenetek.Substring(0,k);
+            int g = elsoSor.Length;
+            elsoSor = elsoSor.Replace(",", "");
             // tav is the number of commas on the first line plus 5, and the total count of '@'
             // must match it.
-            int tav = g - eSeges.Length;
+            int tav = g - elsoSor.Length;
             tav += 5;
-            string elemg = allapotatmenetek.Substring(k+1, s-k-1);
-            g = elemg.Length;
-            elemg = elemg.Replace(",", "");
+            string masodikSor = allapotatmenetek.Substring(k+1, s-k-1);
+            g = masodikSor.Length;
+            masodikSor = masodikSor.Replace(",", "");
             // termszam is the number of commas in the terminal line, one less than the number of
             // terminals. The regex needs one leading ';' group plus termszam more. Example: "a,b"
             // gives 1, so two groups.
-            int termszam = g - elemg.Length;
+            int termszam = g - masodikSor.Length;
             while (allapotatmenetek.IndexOf("@ @") != -1)
             {
                 allapotatmenetek = allapotatmenetek.Replace("@ @", "@");
@@ -2432,7 +2432,7 @@ namespace Szakdolgozat
             sb.Remove(0, sb.ToString().IndexOf('@') + 1);
             string q = sb.ToString().Substring(0, sb.ToString().IndexOf('@'));
             sb.Remove(0, sb.ToString().IndexOf('@') + 1);
-            string kmaradek = sb.ToString().Substring(0, sb.ToString().IndexOf('@'));
+            string vegallapotokSzoveg = sb.ToString().Substring(0, sb.ToString().IndexOf('@'));
             sb.Remove(0, sb.ToString().IndexOf('@') + 1);
 
             megnyitAllTxb.Text = e;
@@ -2454,10 +2454,10 @@ namespace Szakdolgozat
             AllapotokMeghatarozasa(temp, allapots);
             // The start set is stored without its braces, so "{S}" gives "S".
             Allapot kezd = new Allapot(q.Substring(1, q.Length - 2));
-            List<Allapot> kkaradek = new List<Allapot>();
+            List<Allapot> vegallapotok = new List<Allapot>();
             temp = new TextBox();
-            temp.Text = kmaradek;
-            AllapotokMeghatarozasa(temp, kkaradek);
+            temp.Text = vegallapotokSzoveg;
+            AllapotokMeghatarozasa(temp, vegallapotok);
 
             CheckBox tempBox = new CheckBox();
             tempBox.Checked = false;
@@ -2471,7 +2471,7 @@ namespace Szakdolgozat
                 {
                     automataBeRadioBtn[i].Checked = true;
                 }
-                foreach (Allapot item in kkaradek)
+                foreach (Allapot item in vegallapotok)
                 {
                     if (item.Osszehasonlit(allapots[i]))
                     {
@@ -2489,18 +2489,17 @@ namespace Szakdolgozat
         /// the file, so the lines must follow the order of the states on line 1. Results with two
         /// characters or fewer leave the cell empty.
         /// </summary>
-        private void AtmenetekMegadasa(string p)
+        private void AtmenetekMegadasa(string allapotatmenetek)
         {
-            string allapotatmenetek = p;
-            List<AutomataElem> daBrah = new List<AutomataElem>();
-            AutomataAtmenetekMeghatarozasa(allapotatmenetek, daBrah);
+            List<AutomataElem> atmenetSorok = new List<AutomataElem>();
+            AutomataAtmenetekMeghatarozasa(allapotatmenetek, atmenetSorok);
 
             for (int i = 0; i < atmenet.Count; i++)
             {
                 for (int j = 0; j < atmenet[i].Count; j++)
                 {
                     StringBuilder elem = new StringBuilder();
-                    foreach (Allapot item in daBrah[i].getUjAllapotok(terminalisok[j]))
+                    foreach (Allapot item in atmenetSorok[i].getUjAllapotok(terminalisok[j]))
                     {
                         elem.Append(item.Kiir() + ",");
                     }
@@ -2522,7 +2521,7 @@ namespace Szakdolgozat
         /// Skipping two characters drops the '}' and one separator, and then one ';'-terminated
         /// field is read for each terminal, in terminalisok order.
         /// </summary>
-        private void AutomataAtmenetekMeghatarozasa(string allapotatmenetek, List<AutomataElem> daBrah)
+        private void AutomataAtmenetekMeghatarozasa(string allapotatmenetek, List<AutomataElem> atmenetSorok)
         {
             StringBuilder sb = new StringBuilder(allapotatmenetek);
 
@@ -2550,8 +2549,8 @@ namespace Szakdolgozat
                     sb2.Remove(0, index3+1);
                     c.Add(terminalisok[i], e);
                 }
-                AutomataElem Abar = new AutomataElem(b[0], c);
-                daBrah.Add(Abar);
+                AutomataElem atmenetSor = new AutomataElem(b[0], c);
+                atmenetSorok.Add(atmenetSor);
             }
         }
 
