@@ -434,9 +434,7 @@ namespace CommonThings
                     // kov is the break that closes the target row. Shading starts at the row's
                     // first tab, so the text before that tab keeps its background.
                     int kov = rtxb.Text.IndexOf("\n", index + 2);
-                    int kezdet = index;
-
-                    kezdet = rtxb.Text.IndexOf("\t", index + 1);
+                    int kezdet = rtxb.Text.IndexOf("\t", index + 1);
                     if (-1 != kezdet)
                     {
                         rtxb.SelectionStart = kezdet;

@@ -1544,10 +1544,10 @@ namespace Szakdolgozat
                 sb = new StringBuilder();
                 foreach (KeyValuePair<string,List<string>> item in p)
                 {
-                    sb.Append(item.Key.ToString() + " -> ");
+                    sb.Append(item.Key + " -> ");
                     foreach (string it in item.Value)
                     {
-                        sb.Append(it.ToString() + " | ");
+                        sb.Append(it + " | ");
                     }
                     // Drops the trailing "| " left after the last right side of each key.
                     if (sb.ToString().Substring(sb.Length - 2) == "| ")
@@ -1573,10 +1573,10 @@ namespace Szakdolgozat
                 sb.AppendLine(" P = { ");
                 foreach (KeyValuePair<string, List<string>> item in p)
                 {
-                    sb.Append("  " + item.Key.ToString() + " -> ");
+                    sb.Append("  " + item.Key + " -> ");
                     foreach (string it in item.Value)
                     {
-                        sb.Append(it.ToString() + " | ");
+                        sb.Append(it + " | ");
                     }
                     if (sb.ToString().Substring(sb.Length - 2) == "| ")
                     {
